@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.Common;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
+namespace Bravizo.Kernel
+{
+    public static partial class DataEntityUtils
+    {
+		/// <summary>
+		/// Deletes rows of T's table that match every criterion, joined with AND. Returns false if
+		/// no table or key attribute is found, or on any exception, whose message goes to
+		/// LastError. An empty criteria array deletes every row.
+		/// </summary>
+		public static bool DeleteTable<T>(Where[] criterias,ClientProvider cnx=null) where T : IDataEntity
+        {
+			if (cnx == null) cnx = AppClient.MainCnx;
+			try
+			{
+				// The table name comes from the Table attribute on T, falling back only to its
+				// direct base type.
+				var tableAttribute = (TableAttribute)typeof(T).GetCustomAttributes(false).FirstOrDefault(t => t is TableAttribute);
+				if (tableAttribute == null) tableAttribute = (TableAttribute)typeof(T).BaseType.GetCustomAttributes(false).FirstOrDefault(t => t is TableAttribute);
+				if (tableAttribute == null) return false;
+				var key= typeof(T).GetProperties(BindingFlags.Instance | BindingFlags.Public).FirstOrDefault(t => t.GetCustomAttributes(false).Any(a=>a is KeyAttribute));
+				if (key == null) key = typeof(T).GetProperties(BindingFlags.Instance | BindingFlags.Public).FirstOrDefault(t => t.GetCustomAttributes(false).Any(a => a is OldKeyAttribute));
+				if (key == null) return false;
+				var cx = cnx.DBCreateCommand("delete from " + tableAttribute.Name);
+				var first = true;
+				foreach (var cn in criterias)
+				{
+					if (cn.OperatorComparer.ToLower().Trim() == "in")
+					{
+						var x = cn.Value;
+						if (x != null && x.Count > 0)
+						{
+							var vals = new List<string>();
+							for (int i = 0; i < x.Count; i++)
+							{
+								// Each list element gets its own parameter, named field plus
+								// index. For example, Id with three values gives @Id0,@Id1,@Id2.
+								vals.Add("@" + cn.FieldName + i);
+								cx.Parameters.Add(cnx.DBCreateParameter(cn.FieldName + i, x[i], x[i].GetType()));
+							}
+							cx.CommandText += (first ? " WHERE " : " and ") + cn.FieldName + " " + cn.OperatorComparer + " (" + string.Join(",", vals) + ")";
+						}
+					}
+					else
+					{
+						cx.CommandText += (first ? " WHERE " : " and ") + cn.ToString();
+						// Value must be non-null here, since its runtime type sets the parameter
+						// type.
+						cx.Parameters.Add(cnx.DBCreateParameter(cn.ParameterName, cn.Value, cn.Value.GetType()));
+					}
+					first = false;
+				}
+				cx.ExecuteNonQuery();
+				return true;
+			}
+			catch(Exception ex)
+            {
+				cnx.LastError = ex.Message;
+				return false;
+            }
+        }
+    }
+}
