@@ -4,7 +4,6 @@ using varchar = System.String;
 using int4 = System.Int32;
 using numeric = System.Decimal;
 using float4 = System.Single;
-using GynLibrary.db;
 
 namespace RallaLin.database
 {

@@ -1,10 +1,10 @@
 using System;
+using LanroBex.CDA;
 using System.Collections.Generic;
 using varchar = System.String;
 using int4 = System.Int32;
 using numeric = System.Decimal;
 using float4 = System.Single;
-using GynLibrary.db;
 
 namespace RallaLin.database
 {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using LanroBex.INS;
 using System.Data.Common;
 using System.Xml.Linq;
 

@@ -32,7 +32,7 @@ namespace RallaLin.database
             set;
         }
 
-        public ORD_LigneGenre genre
+        public ORD_LigneGenre_Enum genre
         {
             get;
             set;

@@ -16,7 +16,7 @@ namespace RallaLin.database
         public int code_interface { get; set; }
         public string libelle { get; set; }
         public string mnemonique { get; set; }
-        public TypeInterface type_interface { get; set; }
+        public TypeInterface_Enum type_interface { get; set; }
         public int mode { get; set; }
         public string champ_iup { get; set; }
         public string champ_isp { get; set; }

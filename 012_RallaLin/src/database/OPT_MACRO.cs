@@ -20,7 +20,7 @@ namespace RallaLin.database
         public int sous_code_macro { set; get; }
         public int code_patient { set; get; }
         public int code_medecin { set; get; }
-        public TypeAction type_action { set; get; }
+        public TypeAction_Enum type_action { set; get; }
         /// <summary>
         /// Treated as a flag for whether the macro has been processed.
         /// </summary>

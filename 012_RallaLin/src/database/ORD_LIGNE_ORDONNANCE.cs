@@ -48,7 +48,7 @@ namespace RallaLin.database
         /// <summary>
         /// Flags enum; isAld below tests one bit of it, so several flags can be set together.
         /// </summary>
-        public ORD_LigneGenre genre
+        public ORD_LigneGenre_Enum genre
         {
             get;
             set;
@@ -401,7 +401,7 @@ namespace RallaLin.database
         {
             get
             {
-                return ((genre & ORD_LigneGenre.TP_ALD) == ORD_LigneGenre.TP_ALD);
+                return ((genre & ORD_LigneGenre_Enum.TP_ALD) == ORD_LigneGenre_Enum.TP_ALD);
             }
         }
 

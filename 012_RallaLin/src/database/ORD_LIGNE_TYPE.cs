@@ -26,7 +26,7 @@ namespace RallaLin.database
             get; set;
         }
 
-        public ORD_LigneGenre genre
+        public ORD_LigneGenre_Enum genre
         {
             get; set;
         }

@@ -15,7 +15,7 @@ namespace RallaLin.database
 		[GynField(0)]
 		public int code_ordonnance { get; set; }
 		public int niveau { get; set; }
-		public ORD_LigneGenre genre { get; set; }
+		public ORD_LigneGenre_Enum genre { get; set; }
 		public string donnees { get; set; }
 		public int code_donnee { get; set; }
 		public string reference { get; set; }

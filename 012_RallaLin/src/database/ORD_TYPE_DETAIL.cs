@@ -10,7 +10,7 @@ namespace RallaLin.database
 		public int code_type_detail { get; set; }
 		[GynField(0)]
 		public int code_ordo_type { get; set; }
-		public ORD_LigneGenre genre { get; set; }
+		public ORD_LigneGenre_Enum genre { get; set; }
 		/// <summary>
 		/// Held as raw bytes, unlike donnees in ORD_SOUS_ORDONNANCE, which is a string, so copying
 		/// between the two needs a conversion.

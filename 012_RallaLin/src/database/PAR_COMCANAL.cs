@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Data.Common;
 using System.Security.Permissions;
-using MedyCommunication.tracking;
 using System.Xml.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -20,7 +19,7 @@ namespace RallaLin.database
         public int code_medecin { get; set; }
         public string libelle { get; set; }
         public int isdefault { get; set; }
-        public ComCanalType canal_type { get; set; }
+        public ComCanalType_Enum canal_type { get; set; }
         /// <summary>
         /// UTF text of an XML document whose settings sit under a root child named data; every
         /// setting property reads from it.

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Data.Common;
 using System.Security.Permissions;
-using MedyCommunication.tracking;
 
 namespace RallaLin.database
 {

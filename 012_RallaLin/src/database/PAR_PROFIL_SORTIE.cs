@@ -10,7 +10,7 @@ namespace RallaLin.database
 		public int code_transport { get; set; }
 		public int code_cartouche { get; set; }
 		public string libelle { get; set; }
-		public ParProfilSortie type_sortie { get; set; }
+		public ParProfilSortie_TypeEnum type_sortie { get; set; }
 		public int inc_atcd { get; set; }
 		public int inc_ordo { get; set; }
 		public int inc_synth { get; set; }

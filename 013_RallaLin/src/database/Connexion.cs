@@ -751,6 +751,11 @@ namespace RallaLin.database
             return retour;
         }
 
+        public int ExecuteNonQuery(string sql)
+        {
+            return ExecuteNonQuery(sql, -1, null);
+        }
+
         public int ExecuteNonQuery(string sql, DbTransaction transac)
         {
             return ExecuteNonQuery(sql, -1, transac);

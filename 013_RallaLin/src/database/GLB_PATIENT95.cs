@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Xml.Linq;
 using static RallaLin.database.Connexion;
-using NbsPostNRT;
-using Jalladex.Framework;
-using JalladexBoutique;
 
 namespace RallaLin.database
 {

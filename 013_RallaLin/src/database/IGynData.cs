@@ -1,4 +1,3 @@
-using RallaLin.systemTools;
 using System.Data.Common;
 using System.Xml.Linq;
 
@@ -28,7 +27,7 @@ namespace RallaLin.database
         /// <summary>Autorisation de suppression.</summary>
         /// <param name="transac">La transaction.</param>
         /// <returns>Indique si la suppression est autorisée.</returns>
-        bool alloToDeleteFromDB(DbTransaction transac);
+        bool allowToDeleteFromDB(DbTransaction transac);
         /// <summary>Supprime les données de l'objet dans la base de données.</summary>
         /// <param name="transac">La transaction.</param>
         /// <returns>Indique si la suppression de l'objet a réussi.</returns>

@@ -9,415 +9,6 @@ using FirebirdSql.Data.FirebirdClient;
 
 namespace RallaLin.database
 {
-	/*
-	Structure [ACL_DOSSIER]
-	*/
-	[GynTable("ACL_DOSSIER", "code_acl_dossier", true)]
-	public class ACL_DOSSIER : GynData, IGynData
-	{
-		/// <summary>
-		/// The attribute above names this column as the table key. Keep the property name identical
-		/// to the column name, since the mapping is by name.
-		/// </summary>
-		public int code_acl_dossier { get; set; }
-		public int code_patient { get; set; }
-		public int code_medauth { get; set; }
-		public int code_groupe { get; set; }
-
-		/// <summary>
-		/// Every record of this type prints the same text, the class name, so it cannot tell two
-		/// rows apart in a list or a log.
-		/// </summary>
-		public override string ToString()
-		{
-			return this.GetType().Name;
-		}
-		public ACL_DOSSIER()
-		{
-		}
-		public ACL_DOSSIER(int pkID): base(pkID)
-		{
-		}
-		public ACL_DOSSIER(XElement item): base(item)
-		{
-		}
-		public ACL_DOSSIER(Connexion pCnx): base(pCnx)
-		{
-		}
-		public ACL_DOSSIER(Connexion pCnx, int pkID): base(pCnx, pkID)
-		{
-		}
-		public ACL_DOSSIER(DbDataReader reader): base(reader)
-		{
-		}
-		public ACL_DOSSIER(Connexion pCnx, DbDataReader reader): base(pCnx, reader)
-		{
-		}
-		public ACL_DOSSIER(DbDataReader reader, Dictionary<String, int> fields): base(reader, fields)
-		{
-		}
-		public ACL_DOSSIER(Connexion pCnx, DbDataReader reader, Dictionary<String, int> fields): base(pCnx, reader, fields)
-		{
-		}
-	}
-
-	/*
-	Structure [COR_CORRESPONDANT]
-	*/
-	[GynTable("COR_CORRESPONDANT", "code_correspondant", true)]
-	public class COR_CORRESPONDANT : GynData, IGynData
-	{
-		public int code_correspondant { get; set; }
-		public string nom { get; set; }
-		public string prenom { get; set; }
-		[GynField(0)]
-		public int code_civilite { get; set; }
-		[GynField(0)]
-		public int code_fonction { get; set; }
-		public string adresse { get; set; }
-		public string code_postal { get; set; }
-		public string ville { get; set; }
-		public string telephone1 { get; set; }
-		[GynField(0)]
-		public int type_tel1 { get; set; }
-		public string telephone2 { get; set; }
-		[GynField(0)]
-		public int type_tel2 { get; set; }
-		public string telephone3 { get; set; }
-		[GynField(0)]
-		public int type_tel3 { get; set; }
-		public string telephone4 { get; set; }
-		[GynField(0)]
-		public int type_tel4 { get; set; }
-		public string e_mail { get; set; }
-		/// <summary>
-		/// Raw bytes; the layout is not interpreted by this class.
-		/// </summary>
-		public byte[] divers { get; set; }
-		public int code_groupe_gprim { get; set; }
-		/// <summary>
-		/// The mode_envoi, param_envoi and type_envoi columns describe sending and are stored as
-		/// given.
-		/// </summary>
-		public int mode_envoi { get; set; }
-		public string param_envoi { get; set; }
-		public int type_envoi { get; set; }
-		public string ident_emeteur { get; set; }
-		public string ident_cabinet { get; set; }
-		public string ident_medecin { get; set; }
-		public string hprim_tel { get; set; }
-		public string hprim_clef { get; set; }
-		public string rpps { get; set; }
-
-		/// <summary>
-		/// If nom or prenom is null, C# concatenation treats it as empty. A record with only a
-		/// first name therefore shows as a leading space followed by that name, never throwing.
-		/// </summary>
-		public override string ToString()
-		{
-			return this.nom + " " + this.prenom;
-		}
-		public COR_CORRESPONDANT()
-		{
-		}
-		public COR_CORRESPONDANT(int pkID): base(pkID)
-		{
-		}
-		public COR_CORRESPONDANT(XElement item): base(item)
-		{
-		}
-		public COR_CORRESPONDANT(Connexion pCnx): base(pCnx)
-		{
-		}
-		public COR_CORRESPONDANT(Connexion pCnx, int pkID): base(pCnx, pkID)
-		{
-		}
-		public COR_CORRESPONDANT(DbDataReader reader): base(reader)
-		{
-		}
-		public COR_CORRESPONDANT(Connexion pCnx, DbDataReader reader): base(pCnx, reader)
-		{
-		}
-		public COR_CORRESPONDANT(DbDataReader reader, Dictionary<String, int> fields): base(reader, fields)
-		{
-		}
-		public COR_CORRESPONDANT(Connexion pCnx, DbDataReader reader, Dictionary<String, int> fields): base(pCnx, reader, fields)
-		{
-		}
-	}
-
-	/*
-	Structure [DOS_COMPLEMENT]
-	*/
-	[GynTable("DOS_COMPLEMENT", "code_complement", true)]
-	public class DOS_COMPLEMENT : GynData, IGynData
-	{
-		/// <summary>
-		/// Key column as declared in the GynTable attribute on this class.
-		/// </summary>
-		public int code_complement { get; set; }
-		[GynField(0)]
-		public int code_patient { get; set; }
-		public int type_complement { get; set; }
-		/// <summary>
-		/// Free text whose layout depends on type_complement.
-		/// </summary>
-		public string donnees { get; set; }
-
-		public override string ToString()
-		{
-			return this.GetType().Name;
-		}
-		public DOS_COMPLEMENT()
-		{
-		}
-		public DOS_COMPLEMENT(int pkID): base(pkID)
-		{
-		}
-		public DOS_COMPLEMENT(XElement item): base(item)
-		{
-		}
-		public DOS_COMPLEMENT(Connexion pCnx): base(pCnx)
-		{
-		}
-		public DOS_COMPLEMENT(Connexion pCnx, int pkID): base(pCnx, pkID)
-		{
-		}
-		public DOS_COMPLEMENT(DbDataReader reader): base(reader)
-		{
-		}
-		public DOS_COMPLEMENT(Connexion pCnx, DbDataReader reader): base(pCnx, reader)
-		{
-		}
-		public DOS_COMPLEMENT(DbDataReader reader, Dictionary<String, int> fields): base(reader, fields)
-		{
-		}
-		public DOS_COMPLEMENT(Connexion pCnx, DbDataReader reader, Dictionary<String, int> fields): base(pCnx, reader, fields)
-		{
-		}
-	}
-
-	/*
-	Structure [DOS_LIEN]
-	*/
-	[GynTable("DOS_LIEN", "code_lien", true)]
-	public class DOS_LIEN : GynData, IGynData
-	{
-		public int code_lien { get; set; }
-		/// <summary>
-		/// A link holds two patient codes, code_patient and code_joint. The order of the two is
-		/// kept as stored.
-		/// </summary>
-		public int code_patient { get; set; }
-		public int code_joint { get; set; }
-		public int type_lien { get; set; }
-
-		public override string ToString()
-		{
-			return this.GetType().Name;
-		}
-		public DOS_LIEN()
-		{
-		}
-		public DOS_LIEN(int pkID): base(pkID)
-		{
-		}
-		public DOS_LIEN(XElement item): base(item)
-		{
-		}
-		public DOS_LIEN(Connexion pCnx): base(pCnx)
-		{
-		}
-		public DOS_LIEN(Connexion pCnx, int pkID): base(pCnx, pkID)
-		{
-		}
-		public DOS_LIEN(DbDataReader reader): base(reader)
-		{
-		}
-		public DOS_LIEN(Connexion pCnx, DbDataReader reader): base(pCnx, reader)
-		{
-		}
-		public DOS_LIEN(DbDataReader reader, Dictionary<String, int> fields): base(reader, fields)
-		{
-		}
-		public DOS_LIEN(Connexion pCnx, DbDataReader reader, Dictionary<String, int> fields): base(pCnx, reader, fields)
-		{
-		}
-	}
-
-	/*
-	Structure [DOS_VACCIN]
-	*/
-	[GynTable("DOS_VACCIN", "code_dos_vaccin", true)]
-	public class DOS_VACCIN : GynData, IGynData
-	{
-		public int code_dos_vaccin { get; set; }
-		public int code_patient { get; set; }
-		public int code_medecin { get; set; }
-		/// <summary>
-		/// The entry date and the injection date are separate columns and may differ.
-		/// </summary>
-		public DateTime date_saisie { get; set; }
-		public DateTime date_injection { get; set; }
-		public string libelle { get; set; }
-		public string cip { get; set; }
-		public string lot { get; set; }
-		public string no_serie { get; set; }
-		/// <summary>
-		/// The lot date and the recall date are independent of the injection date in this record.
-		/// No relation between them is enforced here.
-		/// </summary>
-		public DateTime date_lot { get; set; }
-		public DateTime date_rappel { get; set; }
-
-		public override string ToString()
-		{
-			return this.GetType().Name;
-		}
-		public DOS_VACCIN()
-		{
-		}
-		public DOS_VACCIN(int pkID): base(pkID)
-		{
-		}
-		public DOS_VACCIN(XElement item): base(item)
-		{
-		}
-		public DOS_VACCIN(Connexion pCnx): base(pCnx)
-		{
-		}
-		public DOS_VACCIN(Connexion pCnx, int pkID): base(pCnx, pkID)
-		{
-		}
-		public DOS_VACCIN(DbDataReader reader): base(reader)
-		{
-		}
-		public DOS_VACCIN(Connexion pCnx, DbDataReader reader): base(pCnx, reader)
-		{
-		}
-		public DOS_VACCIN(DbDataReader reader, Dictionary<String, int> fields): base(reader, fields)
-		{
-		}
-		public DOS_VACCIN(Connexion pCnx, DbDataReader reader, Dictionary<String, int> fields): base(pCnx, reader, fields)
-		{
-		}
-	}
-
-	/*
-	Structure [IMP_DOSSIER]
-	*/
-	[GynTable("IMP_DOSSIER", "code_etat", true)]
-	public class IMP_DOSSIER : GynData, IGynData
-	{
-		/// <summary>
-		/// The key is named code_etat even though the table is IMP_DOSSIER. The attribute above is
-		/// what binds them.
-		/// </summary>
-		public int code_etat { get; set; }
-		public string libelle { get; set; }
-		public int sign_mode { get; set; }
-		/// <summary>
-		/// Each *_mode int is paired with a byte[] holding its fusion data. ordo_mode and
-		/// synth_mode have no byte[] partner.
-		/// </summary>
-		public byte[] sign_fusion { get; set; }
-		public int ant_mode { get; set; }
-		public byte[] ant_fusion { get; set; }
-		public int cons_mode { get; set; }
-		public byte[] cons_fusion { get; set; }
-		public int ordo_mode { get; set; }
-		public int synth_mode { get; set; }
-		/// <summary>
-		/// Both incidence bounds are stored as raw bytes, not as DateTime.
-		/// </summary>
-		public byte[] incidence_date_debut { get; set; }
-		public byte[] incidence_date_fin { get; set; }
-
-		public override string ToString()
-		{
-			return this.GetType().Name;
-		}
-		public IMP_DOSSIER()
-		{
-		}
-		public IMP_DOSSIER(int pkID): base(pkID)
-		{
-		}
-		public IMP_DOSSIER(XElement item): base(item)
-		{
-		}
-		public IMP_DOSSIER(Connexion pCnx): base(pCnx)
-		{
-		}
-		public IMP_DOSSIER(Connexion pCnx, int pkID): base(pCnx, pkID)
-		{
-		}
-		public IMP_DOSSIER(DbDataReader reader): base(reader)
-		{
-		}
-		public IMP_DOSSIER(Connexion pCnx, DbDataReader reader): base(pCnx, reader)
-		{
-		}
-		public IMP_DOSSIER(DbDataReader reader, Dictionary<String, int> fields): base(reader, fields)
-		{
-		}
-		public IMP_DOSSIER(Connexion pCnx, DbDataReader reader, Dictionary<String, int> fields): base(pCnx, reader, fields)
-		{
-		}
-	}
-
-	/*
-	Structure [OPT_PARAM_CDOS]
-	*/
-	[GynTable("OPT_PARAM_CDOS", "code_cdos", true)]
-	public class OPT_PARAM_CDOS : GynData, IGynData
-	{
-		public int code_cdos { get; set; }
-		public DateTime date_action { get; set; }
-		public string requete { get; set; }
-		public string reponse { get; set; }
-		public int type_info { get; set; }
-		/// <summary>
-		/// Stored as an int flag, together with the actuel_cr and actuel_nb counters.
-		/// </summary>
-		public int applique { get; set; }
-		public int actuel_cr { get; set; }
-		public int actuel_nb { get; set; }
-		public string remarque { get; set; }
-		public string clef { get; set; }
-
-		public override string ToString()
-		{
-			return this.GetType().Name;
-		}
-		public OPT_PARAM_CDOS()
-		{
-		}
-		public OPT_PARAM_CDOS(int pkID): base(pkID)
-		{
-		}
-		public OPT_PARAM_CDOS(XElement item): base(item)
-		{
-		}
-		public OPT_PARAM_CDOS(Connexion pCnx): base(pCnx)
-		{
-		}
-		public OPT_PARAM_CDOS(Connexion pCnx, int pkID): base(pCnx, pkID)
-		{
-		}
-		public OPT_PARAM_CDOS(DbDataReader reader): base(reader)
-		{
-		}
-		public OPT_PARAM_CDOS(Connexion pCnx, DbDataReader reader): base(pCnx, reader)
-		{
-		}
-		public OPT_PARAM_CDOS(DbDataReader reader, Dictionary<String, int> fields): base(reader, fields)
-		{
-		}
-		public OPT_PARAM_CDOS(Connexion pCnx, DbDataReader reader, Dictionary<String, int> fields): base(pCnx, reader, fields)
-		{
-		}
-	}
 
 	/*
 	Structure [SA_GROSSESSE]
@@ -863,7 +454,7 @@ namespace RallaLin.database
 		/// runs when no patient uses the entry. A count of zero in both tables is the only path
 		/// that allows deletion.
 		/// </summary>
-		public override bool alloToDeleteFromDB(DbTransaction transac)
+		public override bool allowToDeleteFromDB(DbTransaction transac)
 		{
 			// The key is an int formatted into the SQL text, so only digits and a minus sign can
 			// reach the statement. Any new check on a string column would need a parameter rather
@@ -925,7 +516,7 @@ namespace RallaLin.database
 		/// Deletion is refused while a correspondent still uses this function. Only the
 		/// correspondent table is checked here; patient rows are not consulted.
 		/// </summary>
-		public override bool alloToDeleteFromDB(DbTransaction transac)
+		public override bool allowToDeleteFromDB(DbTransaction transac)
 		{
 			// The column in COR_CORRESPONDANT is named code_fonction, not code_cor_fonction. This
 			// query is what ties the two together, so renaming either side must keep it in step.
@@ -945,7 +536,7 @@ namespace RallaLin.database
 		public int code_imprimante { get; set; }
 		/// <summary>
 		/// This reference list has no ordre or inactif columns and does not override
-		/// alloToDeleteFromDB.
+		/// allowToDeleteFromDB.
 		/// </summary>
 		public string lib_imprimante { get; set; }
 
@@ -1029,7 +620,7 @@ namespace RallaLin.database
 		/// Deletion is refused while a patient still carries this profession. The count runs inside
 		/// the caller's transaction.
 		/// </summary>
-		public override bool alloToDeleteFromDB(DbTransaction transac)
+		public override bool allowToDeleteFromDB(DbTransaction transac)
 		{
 			if (cnx.LookUpNumeric(transac, String.Format("select count(*) from GLB_PATIENT where code_profession = {0}", this.code_profession)) > 0)
 				return false;
@@ -1085,7 +676,7 @@ namespace RallaLin.database
 		/// Deletion is refused while a patient file still has this status. Only GLB_PATIENT is
 		/// checked.
 		/// </summary>
-		public override bool alloToDeleteFromDB(DbTransaction transac)
+		public override bool allowToDeleteFromDB(DbTransaction transac)
 		{
 			if (cnx.LookUpNumeric(transac, String.Format("select count(*) from GLB_PATIENT where code_statut = {0}", this.code_statut)) > 0)
 				return false;

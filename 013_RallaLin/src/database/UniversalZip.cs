@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using RallaLin.library;
-using LumiSoft.Net.FTP.Client;
 
 namespace RallaLin.database
 {

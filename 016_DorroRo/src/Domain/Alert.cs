@@ -3,12 +3,6 @@ using System.Runtime.InteropServices;
 
 namespace DorroRo.Domain {
     /// <summary>
-    /// The declared order must match the native numbering, since Alert_getSeverity returns the enum
-    /// directly.
-    /// </summary>
-    public enum SeverityLevel { Unknown, Noralert, Lowalert, Averagealert, Highalert, Criticalalert }
-
-    /// <summary>
     /// A prescription alert; every property calls into native memory, so reads are valid only
     /// before Dispose.
     /// </summary>

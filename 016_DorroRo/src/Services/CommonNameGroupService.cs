@@ -1,8 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using DorroRo.InternalDomain.Interop;
-using DorroRo.InternalDomain.Patterns;
-using DorroRo.Interop;
 using DorroRo.Domain;
 using System.Collections.Generic;
 
