@@ -56,10 +56,10 @@ namespace Bertillon.Api
                             }
                             if (criterias.CodeDiag != null)
                             {
-                                // Length is one more than the given code, so "A01" limits results
-                                // to 4-character codes. This query uses the main connection, not
-                                // cnx.
-                                rows = DataEntityUtils.LoadTable<cim10_diag>(Where.Like("CodeDiag", $"{criterias.CodeDiag}"), Where.Compare("length(CodeDiag)", "=", criterias.CodeDiag.Length + 1), AppClient.MainCnx);
+                                // Length is one more than the given code without its trailing joker,
+                                // so "A01%" limits results to 4-character codes. This query uses the
+                                // main connection, not cnx.
+                                rows = DataEntityUtils.LoadTable<cim10_diag>(Where.Like("CodeDiag", $"{criterias.CodeDiag}"), Where.Compare("length(CodeDiag)", "=", criterias.CodeDiag.TrimEnd('%').Length + 1), AppClient.MainCnx);
                             }
                             if (criterias.Value1 != null && criterias.Value2 != null)
                             {

@@ -566,8 +566,7 @@ namespace Bravizo.Kernel
             }
         }
         /// <summary>
-        /// Single-character wildcard: "_" for MySQL and MariaDB, "?" for FireBird, SQL Server and
-        /// Sqlite, and "*" for APIRest and Fake.
+        /// Single-character wildcard: "_" for the SQL engines (LIKE), and "*" for APIRest and Fake.
         /// </summary>
         public string JockerSingle
         {
@@ -580,15 +579,15 @@ namespace Bravizo.Kernel
                     case Connection_Type.APIRest:
                         return "*";
                     case Connection_Type.FireBird:
-                        return "?";
+                        return "_";
                     case Connection_Type.MySQL:
                         return "_";
                     case Connection_Type.MariaDB:
                         return "_";
                     case Connection_Type.SQLServer:
-                        return "?";
+                        return "_";
                     case Connection_Type.Sqlite:
-                        return "?";
+                        return "_";
                     case Connection_Type.Fake:
                         return "*";
                     default:

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
-using dorroro;
 
 namespace Bravizo.Kernel
 {

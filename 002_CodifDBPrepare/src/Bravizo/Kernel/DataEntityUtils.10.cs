@@ -28,10 +28,12 @@ namespace Bravizo.Kernel
 			{
 				return null;
 			}
-			// TOP 1 limits the result to a single row, so every typed lookup below reads only
+			// The provider's limit keeps a single row, so every typed lookup below reads only
 			// column 0 of that row.
-			string sql = "select TOP 1 " + fieldName + " from " + tableAttribute.Name;
-			using (System.Data.Common.DbCommand command = cnx.DBCreateCommand(sql))
+			string sql = "select " + fieldName + " from " + tableAttribute.Name;
+			// The command is not disposed here: the reader handed back still needs it (Sqlite
+			// closes a command's reader with the command).
+			System.Data.Common.DbCommand command = cnx.DBCreateCommand(sql);
 			{
 				if (criterias.Length > 0)
 				{
@@ -70,15 +72,13 @@ namespace Bravizo.Kernel
 						else
 						{
 							command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + criteria.ToString();
-							// Here Where.ToString() is expected to reference ParameterName, whose
-							// value is bound on this line.
-							command.Parameters.Add(cnx.DBCreateParameter(criteria.ParameterName, criteria.Value));
+							AddCriteriaParameters(command, criteria, cnx);
 						}
 						IsFirstCriteria = false;
 					}
 				}
 				// A null orderBy adds no ORDER BY at all. The default empty string appends
-				// OrderClause<T>() instead, so TOP 1 then follows the entity's own ordering.
+				// OrderClause<T>() instead, so the single row follows the entity's own ordering.
 				if (!string.IsNullOrEmpty(orderBy))
 				{
 					command.CommandText += " ORDER BY " + orderBy;
@@ -87,6 +87,7 @@ namespace Bravizo.Kernel
 				{
 					command.CommandText += OrderClause<T>();
 				}
+				command.CommandText = cnx.SqlLimit(command.CommandText, 1);
 
 				// The command runs on the provider's connection and any open transaction, so
 				// lookups see uncommitted changes made in that transaction.

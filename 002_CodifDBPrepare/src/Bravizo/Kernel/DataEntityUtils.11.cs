@@ -142,10 +142,9 @@ namespace Bravizo.Kernel
                         else
                         {
                             // Other criteria supply their own SQL fragment through ToString, and
-                            // it must refer to the name in ParameterName; a null Value makes
-                            // GetType throw here.
+                            // it must refer to the names in ParameterName and ParameterName2.
                             command.CommandText += (first ? " WHERE " : " and ") + item.ToString();
-                            command.Parameters.Add(cnx.DBCreateParameter(item.ParameterName, item.Value, item.Value.GetType()));
+                            AddCriteriaParameters(command, item, cnx);
                         }
 
                         first = false;

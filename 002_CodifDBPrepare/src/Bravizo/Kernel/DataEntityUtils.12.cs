@@ -67,9 +67,7 @@ namespace Bravizo.Kernel
                         else
                         {
                             command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + criteria.ToString();
-                            // Value.GetType() is called on the criterion value, so a null value
-                            // throws here.
-                            command.Parameters.Add(cnx.DBCreateParameter(criteria.ParameterName, criteria.Value, criteria.Value.GetType()));
+                            AddCriteriaParameters(command, criteria, cnx);
                         }
 
                         IsFirstCriteria = false;

@@ -228,6 +228,17 @@ namespace Bravizo.Kernel
         }
 
 
+        /// <summary>
+        /// Lie les valeurs d'un critère : aucune pour IsNull/NotIsNull, la seconde borne d'un between.
+        /// </summary>
+        private static void AddCriteriaParameters(DbCommand command, Where criteria, ClientProvider cnx)
+        {
+            if (criteria.Value != null)
+                command.Parameters.Add(cnx.DBCreateParameter(criteria.ParameterName, criteria.Value, criteria.Value.GetType()));
+            if (criteria.Value2 != null)
+                command.Parameters.Add(cnx.DBCreateParameter(criteria.ParameterName2, criteria.Value2, criteria.Value2.GetType()));
+        }
+
         public static Dictionary<string, int> FieldsToDico(DbDataReader reader)
         {
             Dictionary<string, int> fields = new Dictionary<string, int>();

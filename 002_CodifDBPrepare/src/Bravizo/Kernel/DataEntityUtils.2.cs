@@ -34,7 +34,7 @@ namespace Bravizo.Kernel
 				{
 					if (cn.OperatorComparer.ToLower().Trim() == "in")
 					{
-						var x = cn.Value;
+						dynamic x = cn.Value;
 						if (x != null && x.Count > 0)
 						{
 							var vals = new List<string>();
@@ -51,9 +51,7 @@ namespace Bravizo.Kernel
 					else
 					{
 						cx.CommandText += (first ? " WHERE " : " and ") + cn.ToString();
-						// Value must be non-null here, since its runtime type sets the parameter
-						// type.
-						cx.Parameters.Add(cnx.DBCreateParameter(cn.ParameterName, cn.Value, cn.Value.GetType()));
+						AddCriteriaParameters(cx, cn, cnx);
 					}
 					first = false;
 				}

@@ -74,9 +74,7 @@ namespace Bravizo.Kernel
                     else
                     {
                         command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + criteria.ToString();
-                        // The parameter type comes from Value.GetType(), so a null value throws.
-                        // That exception is caught below and the method returns false.
-                        command.Parameters.Add(cnx.DBCreateParameter(criteria.ParameterName, criteria.Value, criteria.Value.GetType()));
+                        AddCriteriaParameters(command, criteria, cnx);
                     }
                     // With an empty criteria array no WHERE is added, and every row of the table
                     // is deleted.

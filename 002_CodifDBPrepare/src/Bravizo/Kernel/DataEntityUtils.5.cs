@@ -60,9 +60,7 @@ namespace Bravizo.Kernel
                     else
                     {
                         command.CommandText += (first ? " WHERE " : " and ") + where.ToString();
-                        // Value must not be null here, since its runtime type sets the parameter
-                        // type.
-                        command.Parameters.Add(cnx.DBCreateParameter(where.ParameterName, where.Value, where.Value.GetType()));
+                        AddCriteriaParameters(command, where, cnx);
                         first = false;
                     }
                 }

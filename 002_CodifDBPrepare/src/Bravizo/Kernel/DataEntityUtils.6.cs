@@ -64,9 +64,7 @@ namespace Bravizo.Kernel
                     else
                     {
                         command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + criteria.ToString();
-                        // The value's runtime type sets the parameter type, so a null value throws
-                        // here.
-                        command.Parameters.Add(cnx.DBCreateParameter(criteria.ParameterName, criteria.Value, criteria.Value.GetType()));
+                        AddCriteriaParameters(command, criteria, cnx);
                     }
                     // Only the first criterion that reaches this point opens with WHERE; an empty
                     // "in" list still clears the flag, so later criteria start with "and".

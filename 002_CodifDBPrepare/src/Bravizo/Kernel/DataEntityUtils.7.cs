@@ -171,13 +171,7 @@ namespace Bravizo.Kernel
                         // The clause text comes from the criteria's own ToString, which must
                         // reference ParameterName and ParameterName2 as bound below.
                         command.CommandText += (isfirst ? " WHERE " : " and ") + criteria.ToString();
-                        // Value must not be null, since its runtime type is taken; Value2 is
-                        // optional and only bound when present.
-                        command.Parameters.Add(cnx.DBCreateParameter(criteria.ParameterName, criteria.Value, criteria.Value.GetType()));
-                        if (criteria.Value2 != null)
-                        {
-                            command.Parameters.Add(cnx.DBCreateParameter(criteria.ParameterName2, criteria.Value2, criteria.Value2.GetType()));
-                        }
+                        AddCriteriaParameters(command, criteria, cnx);
                     }
                     isfirst = false;
                 }

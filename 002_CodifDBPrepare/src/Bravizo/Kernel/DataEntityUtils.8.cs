@@ -66,9 +66,7 @@ namespace Bravizo.Kernel
                     else
                     {
                         command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + criteria.ToString();
-                        // Value must be non-null here, because its runtime type is passed to the
-                        // parameter factory.
-                        command.Parameters.Add(cnx.DBCreateParameter(criteria.ParameterName, criteria.Value, criteria.Value.GetType()));
+                        AddCriteriaParameters(command, criteria, cnx);
                     }
 
                     // Only criteria that were actually appended reach this line, so every later

@@ -27,8 +27,10 @@ namespace Bravizo.Kernel
                 attr = (TableAttribute)typeof(T).BaseType.GetCustomAttributes(false).FirstOrDefault(t => t is TableAttribute);
             if (attr != null)
             {
-                string sql = "select TOP 1 " + fieldName + " from " + attr.Name;
-                using (var cmd = cnx.DBCreateCommand(sql))
+                string sql = "select " + fieldName + " from " + attr.Name;
+                // The command is not disposed here: the reader handed back still needs it (Sqlite
+                // closes a command's reader with the command).
+                var cmd = cnx.DBCreateCommand(sql);
                 {
                     if (criterias.Length > 0)
                     {
@@ -57,8 +59,7 @@ namespace Bravizo.Kernel
                             else
                             {
                                 cmd.CommandText += (first == true ? " WHERE " : " and ") + criteria.ToString();
-                                if (criteria.Value != null)
-                                    cmd.Parameters.Add(cnx.DBCreateParameter(criteria.ParameterName, criteria.Value, criteria.Value.GetType()));
+                                AddCriteriaParameters(cmd, criteria, cnx);
                             }
                             first = false;
                         }
@@ -73,6 +74,7 @@ namespace Bravizo.Kernel
                     {
                         cmd.CommandText += OrderClause<T>();
                     }
+                    cmd.CommandText = cnx.SqlLimit(cmd.CommandText, 1);
                     cmd.Connection = cnx.DBClient;
                     cmd.Transaction = cnx.DBTransac;
                     DbDataReader dr = cmd.ExecuteReader();

@@ -100,14 +100,13 @@ namespace Bravizo.Kernel
                     // Only Added, Deleted and Modified records are written. Any other state
                     // (Unchanged, Detached) falls through and still returns true.
                     case DataRowState.Added:
-                        // The call is made with IDataEntity as the type argument, so any typeof(T)
-                        // lookup inside sees the interface, not the concrete entity.
-                        // CommitRecordSet passes T instead.
+                        // Insert and update read the entity's runtime type; delete reads typeof(T),
+                        // so it is called with T, as CommitRecordSet does.
                         if (!InsertRecord<IDataEntity>(item, cnx, forceId)) throw new Exception("SaveRecords.InsertRecord return false");
                         break;
 
                     case DataRowState.Deleted:
-                        if (!DeleteRecord<IDataEntity>(item, cnx)) throw new Exception("SaveRecords.DeleteRecord return false");
+                        if (!DeleteRecord(item, cnx)) throw new Exception("SaveRecords.DeleteRecord return false");
                         break;
 
                     case DataRowState.Modified:
@@ -141,7 +140,7 @@ namespace Bravizo.Kernel
                         break;
 
                     case DataRowState.Deleted:
-                        if (!await DeleteRecordAsync<IDataEntity>(item, cnx)) throw new Exception("SaveRecords.DeleteRecord return false");
+                        if (!await DeleteRecordAsync(item, cnx)) throw new Exception("SaveRecords.DeleteRecord return false");
                         break;
 
                     case DataRowState.Modified:
