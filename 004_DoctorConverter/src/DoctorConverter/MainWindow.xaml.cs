@@ -121,7 +121,7 @@ namespace DoctorConverter
                             // single byte for the RTF parser.
                             if (RallaLin.library.sm.First(str, 5) == @"{\rtf")
                             {
-                                using (var rtfStream = new MemoryStream(System.Text.Encoding.Latin1.GetBytes(str)))
+                                using (var rtfStream = new MemoryStream(System.Text.Encoding.GetEncoding(28591).GetBytes(str)))
                                     new TextRange(rtfConvert.Document.ContentStart, rtfConvert.Document.ContentEnd).Load(rtfStream, DataFormats.Rtf);
                                 str = new TextRange(rtfConvert.Document.ContentStart, rtfConvert.Document.ContentEnd).Text;
                             }

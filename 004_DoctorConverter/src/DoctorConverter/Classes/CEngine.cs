@@ -364,7 +364,7 @@ internal class CEngine
             List<string> destination = new List<string>()
             {
                 "<?xml version=\"1.0\" encoding=\"utf-8\" ?>",
-                $"<questionnaire uid=\"{AMnemoniqueQre}\" libelle=\"{LibelleQre}\" libelle_court=\"{LibelleQre}\" type_qre=\"EPR\">",
+                $"<questionnaire uid=\"{AMnemoniqueQre}\" libelle=\"{System.Security.SecurityElement.Escape(LibelleQre)}\" libelle_court=\"{System.Security.SecurityElement.Escape(LibelleQre)}\" type_qre=\"EPR\">",
                 "<courriel_cc>liste@questionnaire.example</courriel_cc>",
                 "<courriel_cc>admin@questionnaire.example</courriel_cc>",
                 "<css>doctor01</css>",
@@ -377,10 +377,10 @@ internal class CEngine
                 //fonctionnalité non disponible sur l'appli ou type non renseigné
                 if ((q.Type_question=="tq_date" && !fromCLI) || q.Type_question=="tq_user") continue;
 
-                // The label goes inside an attribute, so angle brackets are escaped; each escape
-                // is followed by a space.
-                txt=q.Libelle.Replace("<", "&lt; ");
-                txt=txt.Replace(">", "&gt; ");
+                // The label goes inside an attribute, so &, quotes and angle brackets are escaped;
+                // each angle-bracket escape is followed by a space.
+                txt=q.Libelle.Replace("&", "&amp;").Replace("<", "&lt; ");
+                txt=txt.Replace(">", "&gt; ").Replace("\"", "&quot;");
 
                 string qID = "qon"+q.Code_question;
                 // Clones of a label share a code, so the occurrence number is added to keep uid
@@ -483,8 +483,8 @@ internal class CEngine
                 {
                     foreach (var m in q.Modalites)
                     {
-                        txt = m.Libelle.Replace("<", "&lt; ");
-                        txt = txt.Replace(">", "&gt; ");
+                        txt = m.Libelle.Replace("&", "&amp;").Replace("<", "&lt; ");
+                        txt = txt.Replace(">", "&gt; ").Replace("\"", "&quot;");
 
                         string sstyle = string.Empty;
                         string sEstMasque = string.Empty;
