@@ -162,15 +162,11 @@ namespace RenviTra.IEvolution
         {
             get
             {
-                // The getter reads the memo border style, but the setter below calls the general
-                // object pen-style entry point. A value that is set may not be the one this getter
-                // reads back.
                 return ((IEPenStyles)TImageEnViewContainer.TImageEnVectGetObjMemoBorderStyle(annotations.hview, hobj));
             }
             set
             {
-                // Writes through TImageEnVectSetObjPenStyle, not a memo-specific border setter.
-                TImageEnViewContainer.TImageEnVectSetObjPenStyle(annotations.hview, hobj, (int)value);
+                TImageEnViewContainer.TImageEnVectSetObjMemoBorderStyle(annotations.hview, hobj, (int)value);
             }
         }
         /// <summary>

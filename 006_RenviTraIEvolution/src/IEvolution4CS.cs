@@ -382,7 +382,7 @@ namespace RenviTra.IEvolution{
 
     public IOParams GetIOParams(int index)
     {
-      IntPtr H;
+      ulong H;
       // The returned IOParams wraps the engine's per-image parameter handle rather than a copy, so
       // changes made through it apply to that image.
       H = TIOParamsVals.TImageEnMViewMIOParams(hmulti, index);

@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using RenviTra.IEvolution.ImageClasses;
 
 namespace RenviTra.IEvolution
 {

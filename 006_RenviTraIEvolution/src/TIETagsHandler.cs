@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using RenviTra.IEvolution.ImageClasses;
 
 namespace RenviTra.IEvolution
 {
