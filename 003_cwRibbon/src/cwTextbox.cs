@@ -301,15 +301,7 @@ namespace cwRibbon
 			{
 				m_OnError = value;
 				if ( m_OnError && m_RightPicture != null ) m_RightPicture.Image = Resources.textbox_error;
-				else
-				{
-					if ( m_RightPicture != null )
-					{
-						Controls.Remove(m_RightPicture);
-						m_RightPicture.Dispose();
-						m_RightPicture = null;
-					}
-				}
+				else if ( m_RightPicture != null ) m_RightPicture.Image = null;
 			}
 		}
 
