@@ -418,17 +418,12 @@ namespace DorroRo {
     }
 
     /// <summary>
-    /// The finalizer releases the session, frees the shared library handle and closes the log, so
-    /// finalizing one product also unloads the library for any others.
+    /// The finalizer releases the session and closes the log; the library handle stays shared by
+    /// the later sessions.
     /// </summary>
     ~ProductLine() {
       if (IntPtr.Zero != vapi)
         DorroRo_release(vapi);
-      if (g_hdorroro != IntPtr.Zero)
-      {
-        Native.FreeLibrary(g_hdorroro);
-        g_hdorroro = IntPtr.Zero;
-      }
       StopLog();
     }    
 
@@ -546,13 +541,9 @@ namespace DorroRo {
 
     static private bool FindLogFolder()
     {
-      String wp_userProfile = "USERPROFILE";
-      String wp_logFolder = "\\.Dalverex\\dorroro-log.txt";
       try
       {
-        // If USERPROFILE is unset, the path falls back to the relative folder string alone.
-        g_logFilePath = Environment.GetEnvironmentVariable(wp_userProfile);
-        g_logFilePath += wp_logFolder;
+        g_logFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".Dalverex", "dorroro-log.txt");
         return true;
       }
       catch (Exception)

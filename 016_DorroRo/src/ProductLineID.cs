@@ -18,7 +18,9 @@ namespace DorroRo {
         VIDALDENTAIRE_NETWORK_SDK_PRODUCTID = 8,
         VIDALEXPERT_NETWORK_SDK_PRODUCTID = 9,
         ABU_DHABI_PRODUCTID = 10,
-        ABU_DHABI_SDK_PRODUCTID = 11
+        ABU_DHABI_SDK_PRODUCTID = 11,
+        DALVEREX = 12,
+        PDF_Dalverex_HTML = 13
     }
 
     /// <summary>

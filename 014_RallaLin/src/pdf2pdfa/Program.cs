@@ -50,6 +50,7 @@ namespace pdf2pdfa
                     Console.WriteLine("    -print=\"imprimante\" : imprime la source sur l'imprimante spécifiée");
                     Console.WriteLine("        -print est une opération unitaire qui ne peut être combinée avec ");
                     Console.WriteLine("               une autre (conversion, watermark ...)");
+                    return;
                 }
 
                 string src = string.Empty;
@@ -137,6 +138,8 @@ namespace pdf2pdfa
                     if (listFiles.Count > 0)
                     { 
                        // liste de fichiers
+                        if (string.IsNullOrEmpty(dest))
+                            throw new Exception("si la source est une liste, il faut indiquer un fichier destination pour le PDF");
 
                         etape += " entrée fonction merge\r\n";
 

@@ -89,9 +89,8 @@ namespace PDFTools
                                 fsReader.Read(bytereader, 0, (int)file.Length);
                             }
                             // NUL bytes are replaced with spaces before the RTF is loaded. The
-                            // bound stops one short, so the last byte is never replaced. The
                             // source file itself is overwritten with the patched bytes.
-                            for (int index = 0; index < bytereader.Count() - 1; index++)
+                            for (int index = 0; index < bytereader.Count(); index++)
                             {
                                 if (bytereader[index] == 0)
                                 {
@@ -180,8 +179,8 @@ namespace PDFTools
                             continue;
                         }
                         string ext = LibFileDir.fileExtension(src).ToLower();
-                        // Sources that are already PDF are not converted. In the merge below,
-                        // their dest PDF is still read if it exists.
+                        // Sources that are already PDF are not converted: the merge below reads
+                        // them as they are.
                         if (ext == ".pdf")
                         {
                             continue;
@@ -244,8 +243,8 @@ namespace PDFTools
 
                     }
                 }
-                // The merge reads each line's dest (item 1), in list order, not its src. Files
-                // that fail to convert or open are logged and skipped.
+                // The merge reads each line's dest (item 1), in list order, or its src when that
+                // is already a PDF. Files that fail to convert or open are logged and skipped.
                 if(mergeTo.Length>0)
                 {
                     Document document = new Document();
@@ -261,6 +260,7 @@ namespace PDFTools
                         {
                             copy.CompressionLevel = PdfStream.BEST_COMPRESSION;
                             string src = LibString.GetItemString(oneline, 1, ">");
+                            if (LibFileDir.fileExtension(LibString.GetItemString(oneline, 0, ">")).ToLower() == ".pdf") src = LibString.GetItemString(oneline, 0, ">");
                             try { 
                                 PdfReader reader = new PdfReader(src);
                                 for (int pag = 1; pag <= reader.NumberOfPages; pag++)
