@@ -1,4 +1,3 @@
-using cwClientCommunServeurInternetAppliFrw;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;

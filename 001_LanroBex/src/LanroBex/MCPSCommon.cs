@@ -1,11 +1,7 @@
-using cwClientCommunServeurInternetAppliFrw;
-using cwClientCommunServeurInternetPortage;
-using DAL;
 using System;
 using System.IO.Compression;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using WcfService;
 using static System.Windows.Forms.AxHost;
 
 namespace LanroBex

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace cryptoki
 {
@@ -45,12 +46,11 @@ namespace cryptoki
             this.CategorieCarte = byte.Parse(value[index].ToString("X2"));
             break;
           case 131:
-            // Digits are read as hex: bytes 20 24 03 15 give "15/03/2024", parsed with the current
-            // culture.
-            this.DateEmis = DateTime.Parse(value[index + 3].ToString("X2") + "/" + value[index + 2].ToString("X2") + "/" + value[index].ToString("X2") + value[index + 1].ToString("X2"));
+            // Digits are read as hex: bytes 20 24 03 15 give "15/03/2024", read as day/month/year.
+            this.DateEmis = DateTime.ParseExact(value[index + 3].ToString("X2") + "/" + value[index + 2].ToString("X2") + "/" + value[index].ToString("X2") + value[index + 1].ToString("X2"), "dd/MM/yyyy", CultureInfo.InvariantCulture);
             break;
           case 132:
-            this.DateFinVal = DateTime.Parse(value[index + 3].ToString("X2") + "/" + value[index + 2].ToString("X2") + "/" + value[index].ToString("X2") + value[index + 1].ToString("X2"));
+            this.DateFinVal = DateTime.ParseExact(value[index + 3].ToString("X2") + "/" + value[index + 2].ToString("X2") + "/" + value[index].ToString("X2") + value[index + 1].ToString("X2"), "dd/MM/yyyy", CultureInfo.InvariantCulture);
             break;
         }
         index += num2;

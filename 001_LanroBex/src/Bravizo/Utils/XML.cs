@@ -52,9 +52,9 @@ namespace Bravizo.Utils
 				using (XmlTextWriter xmlWriter = new XmlTextWriter(textWriter) { Formatting = Formatting.Indented })
 				{
 					xmlSerializer.Serialize(xmlWriter, obj);
-					return textWriter.ToString();
 				}
 			}
+			return File.ReadAllText(fileName, Encoding.Default);
 		}
 
 		/// <summary>

@@ -38,7 +38,7 @@ namespace LanroBex.ApCV
                 Version = "1.0",
                 Nature = "CTXLPS",
                 LPS = lps,
-                Temps = DateTime.ParseExact(dateUTC.ToString("{0:yyyy-MM-ddTHH:mm:ss.fffZ}"), "{0:yyyy-MM-ddTHH:mm:ss.fffZ}", CultureInfo.InvariantCulture).ToUniversalTime()
+                Temps = DateTime.ParseExact(dateUTC.ToString("{0:yyyy-MM-ddTHH:mm:ss.fffZ}"), "{0:yyyy-MM-ddTHH:mm:ss.fffZ}", CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal)
             };
 
             // The assertion is built from the practitioner card and session only, without a Vitale
@@ -181,7 +181,7 @@ namespace LanroBex.ApCV
                 Version = "1.0",
                 Nature = "CTXLPS",
                 LPS = lps,
-                Temps = DateTime.ParseExact(dateUTC.ToString("{0:yyyy-MM-ddTHH:mm:ss.fffZ}"), "{0:yyyy-MM-ddTHH:mm:ss.fffZ}", CultureInfo.InvariantCulture).ToUniversalTime()
+                Temps = DateTime.ParseExact(dateUTC.ToString("{0:yyyy-MM-ddTHH:mm:ss.fffZ}"), "{0:yyyy-MM-ddTHH:mm:ss.fffZ}", CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal)
             };
 
             Context.AssertionFactory.InitFactory(Context.CarteCPS, null, Context.SessionCPS);
@@ -239,7 +239,7 @@ namespace LanroBex.ApCV
             {
                 if (Context.ApCV.ContexteApCV.DateFinValiditeLocale.ToLocalTime() < DateTime.Now)
                 {
-                    Context.ApCV.ContexteApCV = null;
+                    Context.ApCV = null;
                     return null;
                 }
             }
@@ -258,7 +258,7 @@ namespace LanroBex.ApCV
                 Version = "1.0",
                 Nature = "CTXLPS",
                 LPS = lps,
-                Temps = DateTime.ParseExact(dateUTC.ToString("{0:yyyy-MM-ddTHH:mm:ss.fffZ}"), "{0:yyyy-MM-ddTHH:mm:ss.fffZ}", CultureInfo.InvariantCulture).ToUniversalTime()
+                Temps = DateTime.ParseExact(dateUTC.ToString("{0:yyyy-MM-ddTHH:mm:ss.fffZ}"), "{0:yyyy-MM-ddTHH:mm:ss.fffZ}", CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal)
             };
 
             Context.AssertionFactory.InitFactory(Context.CarteCPS, null, Context.SessionCPS);

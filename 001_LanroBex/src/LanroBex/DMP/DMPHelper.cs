@@ -208,7 +208,7 @@ namespace LanroBex.DMP
 
         public object BeforeSendRequest(ref System.ServiceModel.Channels.Message request, System.ServiceModel.IClientChannel channel)
         {
-            for (int i = 0; i < request.Headers.Count; i++)
+            for (int i = request.Headers.Count - 1; i >= 0; i--)
             {
                 request.Headers.RemoveAt(i);
             }

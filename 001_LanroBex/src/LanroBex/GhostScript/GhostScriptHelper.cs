@@ -21,13 +21,13 @@ namespace LanroBex.GhostScript
         /// "not loaded".
         /// </summary>
         [DllImport("kernel32", EntryPoint = "LoadLibrary")]
-        private static extern int LoadLibrary(string lpLibFileName);
+        private static extern IntPtr LoadLibrary(string lpLibFileName);
 
         [DllImport("kernel32", EntryPoint = "FreeLibrary")]
-        private static extern bool FreeLibrary(int hLibModule);
+        private static extern bool FreeLibrary(IntPtr hLibModule);
 
         [DllImport("kernel32", CharSet = CharSet.Ansi)]
-        private static extern int GetProcAddress(int hModule, string lpProcName);
+        private static extern IntPtr GetProcAddress(IntPtr hModule, string lpProcName);
         #endregion
 
         #region BindingDelegateFunctions
@@ -46,7 +46,7 @@ namespace LanroBex.GhostScript
         /// <summary>
         /// This stays 0 until LoadLibrary succeeds, and Execute refuses to run while it is 0.
         /// </summary>
-        private int hDLL;
+        private IntPtr hDLL;
         private gsapi_new_instanceHandler gsapi_new_instance;
         private gsapi_init_with_argsHandler gsapi_init_with_args;
         private gsapi_exitHandler gsapi_exit;
@@ -182,7 +182,7 @@ namespace LanroBex.GhostScript
             dllFileName = gsPath;
             // For example, "C:\gs\bin\gsdll32.dll" becomes "C:\gs\iccprofiles\". A path not ending
             // in bin\gsdll32.dll is left unchanged.
-            icFolder = gsPath.Replace(@"bin\gsdll32.dll", @"iccprofiles\");
+            icFolder = icPath.Replace(@"bin\gsdll32.dll", @"iccprofiles\");
 
             // Constructor arguments are copied first, so they come before anything ToPDFA1,
             // MergePDF or JPEGToPDF add.
@@ -208,7 +208,7 @@ namespace LanroBex.GhostScript
             }
 
             hDLL = LoadLibrary(dllFileName);
-            if (hDLL == 0)
+            if (hDLL == IntPtr.Zero)
             {
                 lastError = string.Format("Erreur lors du chargement en mémoire de la librairie [{0}]", dllFileName);
                 return false;
@@ -368,7 +368,7 @@ namespace LanroBex.GhostScript
         /// <returns>Return bool as TRUE if success otherwise FALSE</returns>
         public bool Execute()
         {
-            if (hDLL == 0)
+            if (hDLL == IntPtr.Zero)
             {
                 lastError = string.Format("La librairie [{0}] n'est pas chargée", dllFileName);
                 return false;
@@ -397,7 +397,7 @@ namespace LanroBex.GhostScript
             for (int i = 0; i < Parameters.Count; i++)
             {
                 // Each argument is pinned so its address stays valid while Ghostscript reads it.
-                gsArgsHandles[i] = GCHandle.Alloc(Encoding.UTF8.GetBytes(Parameters[i].ToString()), GCHandleType.Pinned);
+                gsArgsHandles[i] = GCHandle.Alloc(Encoding.UTF8.GetBytes(Parameters[i].ToString() + "\0"), GCHandleType.Pinned);
                 argPtr[i] = gsArgsHandles[i].AddrOfPinnedObject();
             }
 

@@ -61,7 +61,7 @@ namespace LanroBex.Utils
             url = url.Trim();
             // Uri needs a scheme, so a bare host such as "example.com" would not parse without
             // this prefix.
-            if (!url.StartsWith("https"))
+            if (!url.Contains("://"))
                 url = "https://" + url;
 
             Uri uri = new Uri(url);
