@@ -10,8 +10,6 @@ using System.Management;
 using System.Diagnostics;
 
 using RallaLin;
-using RallaLin.agenda;
-using RallaLin.correspondant;
 using RallaLin.database;
 using RallaLin.library;
 using RallaLin.query;
@@ -37,14 +35,11 @@ using RallaLin.UI.questionnaire;
 using RallaLin.UI.reference;
 using RallaLin.UI.update;
 using RallaLin.UI.user;
-using RallaLin.user;
 using RallaLin.UI.agenda;
 using LanroBex.CDA;
-using LanroBex.PS;
 
 using System.Xml.Serialization;
 using Genius.Controls.TreeView;
-using RallaLin.UI.Controls;
 using System.Security.AccessControl;
 using System.Security.Principal;
 
@@ -112,7 +107,7 @@ namespace MedyAdmin
                 c.ForeColor = Color.White;
             }
 
-            if (Program.ratioDPI != 96.0f)
+            if (Program.ratioDPI != 1.0f)
             {
                 GridItem.DefaultNodeHeight = Program.MakeRatioDPI(GridItem.DefaultNodeHeight);
                 GridItem.HeaderHeight = Program.MakeRatioDPI(GridItem.HeaderHeight);
@@ -307,9 +302,13 @@ namespace MedyAdmin
         private void FrmMedyAdmin_Shown(object sender, EventArgs e)
         {
             // The header column is sized first, then a tick with an empty filter fills the grid
-            // with every section and all of its menus.
-            pnlLeft_Resize(null, null);
-            timerSearch_Tick(null, null);
+            // with every section and all of its menus. Posted, as Windows Forms posts Shown: Mono
+            // raises Shown inside the Show() of Load, before the catalogue is built.
+            BeginInvoke((MethodInvoker)delegate
+            {
+                pnlLeft_Resize(null, null);
+                timerSearch_Tick(null, null);
+            });
         }
 
         private void dockPanelAdmin_ContentRemoved(object sender, WeifenLuo.WinFormsUI.Docking.DockContentEventArgs e)
@@ -434,9 +433,9 @@ namespace MedyAdmin
         {
             var transition = new Transition(new TransitionType_EaseInEaseOut(400));
             // 310 is the expanded width, the same as the designer width of pnlLeft. Collapsing
-            // shrinks the panel to the button's width. The button text records the state, and
-            // macroExecute reads it.
-            if (pnlLeft.Width == 310)
+            // shrinks the panel to the button's width. The button text records the state (the
+            // width is scaled with the screen's DPI and font), and macroExecute reads it.
+            if (BtShowHide.Text == "<<")
             {
                 transition.add(pnlLeft, "Width", BtShowHide.Width);
                 BtShowHide.Text = ">>";
@@ -1256,7 +1255,7 @@ namespace MedyAdmin
                 if (c.email_smtp.ToLower().Contains("hopital.example"))
                 {
                     c.SMTPInteropMSS = true;
-                    c.recordState = RecordState.to_be_modified;
+                    c.recordState = RecordState.Modified;
                     c.updateToDB();
                 }
             }

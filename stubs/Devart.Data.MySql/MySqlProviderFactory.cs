@@ -1,5 +1,6 @@
 // Stand-in for Devart.Data.MySql (commercial ADO.NET provider, not served): the provider factory
-// that RallaLin's Connexion asks for, handing every object on to the served MySqlConnector.
+// that RallaLin's Connexion asks for, handing every object on to the served MySqlConnector (the
+// connection and command through the wrappers of MySqlConnection.cs).
 using System.Data.Common;
 using MySqlConnector;
 
@@ -11,11 +12,11 @@ namespace Devart.Data.MySql
 
         private MySqlProviderFactory() { }
 
-        public override DbConnection CreateConnection() => MySqlConnectorFactory.Instance.CreateConnection();
-        public override DbCommand CreateCommand() => MySqlConnectorFactory.Instance.CreateCommand();
+        public override DbConnection CreateConnection() => new MySqlConnection();
+        public override DbCommand CreateCommand() => new MySqlCommand();
         public override DbParameter CreateParameter() => MySqlConnectorFactory.Instance.CreateParameter();
         public override DbConnectionStringBuilder CreateConnectionStringBuilder() => MySqlConnectorFactory.Instance.CreateConnectionStringBuilder();
-        public override DbDataAdapter CreateDataAdapter() => MySqlConnectorFactory.Instance.CreateDataAdapter();
-        public override DbCommandBuilder CreateCommandBuilder() => MySqlConnectorFactory.Instance.CreateCommandBuilder();
+        public override DbDataAdapter CreateDataAdapter() => new MySqlDataAdapter();
+        public override DbCommandBuilder CreateCommandBuilder() => new MySqlCommandBuilder();
     }
 }

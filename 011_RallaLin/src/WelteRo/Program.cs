@@ -40,7 +40,7 @@ namespace WelteRo
             {
                 SingleInstanceApplication app = new SingleInstanceApplication{MainForm = f };
                 app.StartupNextInstance += startupHandler;
-                app.Run(Environment.GetCommandLineArgs());
+                app.Run(Environment.GetCommandLineArgs().Skip(1).ToArray());
             }
         }
         public static void NewInstanceHandler(object sender,StartupNextInstanceEventArgs e)

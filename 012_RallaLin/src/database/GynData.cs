@@ -467,8 +467,7 @@ namespace RallaLin.database
                                 info.SetValue(this, reader.GetValue(fields[info.Name]), null);
                             }
                             // Binary properties accept either a binary column or a string column,
-                            // the latter converted by GynDataUtil.StringToBytes, matching the
-                            // BytesToString used when saving.
+                            // the latter converted by GynDataUtil.StringToBytes.
                             if (reader.GetFieldType(fields[info.Name]) == typeof(string) ||
                                 reader.GetFieldType(fields[info.Name]) == typeof(string))
                             {
@@ -648,7 +647,7 @@ namespace RallaLin.database
                         else if (info.PropertyType == typeof(byte[]))
                         {
                             strRqt += string.Format("{0}=@{0}, ", info.Name);
-                            cmd.Parameters.Add(cnx.CreateParameter(info.Name, GynDataUtil.BytesToString(info.GetValue(this, null) as byte[])));
+                            cmd.Parameters.Add(cnx.CreateParameter(info.Name, info.GetValue(this, null)));
                         }
                         else
                         {
@@ -802,7 +801,7 @@ namespace RallaLin.database
                             else if (info.PropertyType == typeof(byte[]))
                             {
                                 strValues += string.Format("@{0}, ", info.Name);
-                                cmd.Parameters.Add(cnx.CreateParameter(info.Name, GynDataUtil.BytesToString(info.GetValue(this, null) as byte[])));
+                                cmd.Parameters.Add(cnx.CreateParameter(info.Name, info.GetValue(this, null)));
                             }
                             else
                             {
@@ -866,7 +865,7 @@ namespace RallaLin.database
                                 // The last insert id is read on the same connection and
                                 // transaction right after the insert, so it refers to this row.
                                 cmd.CommandText = cnx.LastInsertIdCommand;
-                                pkid = (int)((long)cmd.ExecuteScalar());
+                                pkid = Convert.ToInt32(cmd.ExecuteScalar());
                             }
                         }
                         else if (cnx.DatabaseProvider == "FirebirdSql.Data.FirebirdClient")
@@ -960,7 +959,7 @@ namespace RallaLin.database
                         }
                         else if (info.PropertyType == typeof(byte[]))
                         {
-                            command.Parameters["@" + info.Name].Value = GynDataUtil.BytesToString(info.GetValue(this, null) as byte[]);
+                            command.Parameters["@" + info.Name].Value = info.GetValue(this, null);
                         }
                         else
                         {
@@ -1002,7 +1001,7 @@ namespace RallaLin.database
                             cmd.Connection = this.cnx.gynCnx;
                             cmd.Transaction = transac;
                             cmd.CommandText = "SELECT LAST_INSERT_ID()";
-                            pkid = (int)((long)cmd.ExecuteScalar());
+                            pkid = Convert.ToInt32(cmd.ExecuteScalar());
                         }
                     }
                     else if (cnx.DatabaseProvider == "FirebirdSql.Data.FirebirdClient")
@@ -1099,7 +1098,7 @@ namespace RallaLin.database
                         }
                         else if (info.PropertyType == typeof(byte[]))
                         {
-                            command.Parameters[iParam].Value = GynDataUtil.BytesToString(info.GetValue(this, null) as byte[]);
+                            command.Parameters[iParam].Value = info.GetValue(this, null);
                         }
                         else
                         {
@@ -1141,7 +1140,7 @@ namespace RallaLin.database
                             cmd.Connection = cnx.gynCnx;
                             cmd.Transaction = transac;
                             cmd.CommandText = "SELECT LAST_INSERT_ID()";
-                            pkid = (int)((long)cmd.ExecuteScalar());
+                            pkid = Convert.ToInt32(cmd.ExecuteScalar());
                         }
                     }
                     else if (cnx.DatabaseProvider == "FirebirdSql.Data.FirebirdClient")

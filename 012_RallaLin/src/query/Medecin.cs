@@ -76,7 +76,7 @@ public static class Medecin
             }
             if (excludeDoctorAndSuperviseur)
             {
-                cmd.CommandText += " and nom != 'doctor' and nom != 'superviseur' ";
+                cmd.CommandText += " and nom != 'doctor' and nom != 'Superviseur' ";
             }
             cmd.CommandText += " order by nom,prenom";
             cmd.Transaction = transac;
@@ -256,13 +256,12 @@ public static class Medecin
             if (code_medecin_parrain > 0)
             {
                 // Without the underscore after the code, a prefix search for 1 would also match
-                // sponsors 10, 11 and so on. The underscore in the LIKE pattern is itself a
-                // one-character wildcard.
-                cmd.CommandText += " and signature like 'RAZPWD_" + code_medecin_parrain.ToString() + "_%'";
+                // sponsors 10, 11 and so on. The underscores are escaped so LIKE takes them literally.
+                cmd.CommandText += " and signature like 'RAZPWD!_" + code_medecin_parrain.ToString() + "!_%' escape '!'";
             }
             if (code_medecin > 0)
             {
-                cmd.CommandText += " and signature like 'RAZPWD_%_" + code_medecin.ToString() + "'";
+                cmd.CommandText += " and signature like 'RAZPWD!_%!_" + code_medecin.ToString() + "' escape '!'";
             }
             cmd.CommandText += " order by date_action desc";
             using (System.Data.Common.DbDataReader dr = cmd.ExecuteReader())

@@ -57,10 +57,11 @@ namespace RallaLin.query
             {
                 cmd.Connection = cnx.gynCnx;
                 cmd.CommandText = "SELECT * FROM PAR_LISTE_REMPLACEMENT WHERE CODE_MEDECIN = -1 AND CODE_REMPLACANT = " + code_Rempl.ToString() + " ";
-                // A period counts as a match only when dateFrom or dateTo falls inside it. A
-                // period that lies wholly between the two dates is not returned.
-                cmd.CommandText += " and ((" + cnx.SqlDateTime(dateFrom, true) + " >= date_debut and " + cnx.SqlDateTime(dateFrom, true) + "<=date_fin ) ";
-                cmd.CommandText += " or (" + cnx.SqlDateTime(dateTo, true) + ">=date_debut  and " + cnx.SqlDateTime(dateTo, true) + "<=date_fin )) ";
+                // A period counts as a match when it overlaps [dateFrom, dateTo], including one
+                // lying wholly between the two dates.
+                cmd.CommandText += " and date_debut <= @dateTo and date_fin >= @dateFrom ";
+                cmd.Parameters.Add(cnx.CreateParameter("dateFrom", dateFrom));
+                cmd.Parameters.Add(cnx.CreateParameter("dateTo", dateTo));
                 cmd.CommandText += " order by date_debut ";
 
                 using (DbDataReader reader = cmd.ExecuteReader())

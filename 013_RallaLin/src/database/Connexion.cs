@@ -707,7 +707,7 @@ namespace RallaLin.database
                 cmd.Connection = gynCnx;
                 try
                 {
-                    retour = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    retour = cmd.ExecuteReader();
                 }
                 catch (Exception f)
                 {
@@ -735,7 +735,7 @@ namespace RallaLin.database
                 cmd.Connection = gynCnx;
                 try
                 {
-                    retour = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    retour = cmd.ExecuteReader();
                 }
                 catch (Exception f)
                 {

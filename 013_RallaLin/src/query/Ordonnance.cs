@@ -290,7 +290,7 @@ namespace RallaLin.query
                 cmd.Parameters.Add(cnx.CreateParameter("codeOrdo", exclude_code_ordonnance));
                 // Here "now" is the current instant. A line whose treatment starts later today is
                 // not yet ongoing, unlike in prescriptionsEnCours.
-                cmd.Parameters.Add(cnx.CreateParameter("DateTimeNow", cnx.SqlDateTime(DateTime.Now)));
+                cmd.Parameters.Add(cnx.CreateParameter("DateTimeNow", DateTime.Now));
                 using (DbDataReader reader = cmd.ExecuteReader())
                 {
                     Dictionary<string, int> tableDef = GynDataUtil.fieldsList(reader);
@@ -331,7 +331,7 @@ namespace RallaLin.query
                                         order by ORD_LIGNE_ORDONNANCE.code_ligne, ORD_LIGNE_ORDONNANCE.no_ordre";
                 cmd.Parameters.Add(cnx.CreateParameter("codePatient", codePatient));
                 cmd.Parameters.Add(cnx.CreateParameter("codeOrdo", exclude_code_ordonnance));
-                cmd.Parameters.Add(cnx.CreateParameter("DateTimeNow", cnx.SqlDateTime(DateTime.Now)));
+                cmd.Parameters.Add(cnx.CreateParameter("DateTimeNow", DateTime.Now));
 
                 using (DbDataReader reader = cmd.ExecuteReader())
                 {
@@ -371,7 +371,7 @@ namespace RallaLin.query
                 // at 10:00 a line starting at 18:00 today counts as ongoing, and so does a line
                 // ending at 12:00 tomorrow.
                 DateTime endOfDayNow = new DateTime(dnow.Year, dnow.Month, dnow.Day, 23, 59, 59);
-                cmd.Parameters.Add(cnx.CreateParameter("DateTimeNow", cnx.SqlDateTime(endOfDayNow)));
+                cmd.Parameters.Add(cnx.CreateParameter("DateTimeNow", endOfDayNow));
                 using (DbDataReader reader = cmd.ExecuteReader())
                 {
                     Dictionary<string, int> tableDef = GynDataUtil.fieldsList(reader);

@@ -10,11 +10,12 @@ namespace LanneVel.Services
     internal static class CheckUpdateService
     {
         private static readonly string LOG_PREFIX = "Recherche de MAJ logicielles - ";
+        internal static string VersionsUrl = "https://updates.example/version/version_dispo.json";
         public static void CheckUpdate(Connexion rootCnx)
         {
             try
             {
-                var jsonText = new System.Net.WebClient().DownloadString("https://updates.example/version/version_dispo.json");
+                var jsonText = new System.Net.WebClient().DownloadString(VersionsUrl);
                 JObject versionObj = JObject.Parse(jsonText);
 
                 string current_lap_version = Param.paramGlobal(rootCnx, "VERSION.LAP").valeur_chaine;

@@ -1,0 +1,82 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Xml.Linq;
+using RallaLin.database;
+using RallaLin.query;
+using Xunit;
+
+namespace RallaLin.Tests
+{
+    public class GynDataTests : IClassFixture<FirebirdDb>
+    {
+        private readonly FirebirdDb db;
+        public GynDataTests(FirebirdDb db) { this.db = db; }
+
+        [Fact]
+        public void ConnexionFromIniFile_OpensTheDatabaseWithTheFirstStartRows()
+        {
+            Assert.Equal(ConnectionState.Open, db.Cnx.gynCnx.State);
+            Assert.Equal(Connexion.firebird, db.Cnx.DatabaseProvider);
+            GLB_MEDECIN sup = Medecin.Superviseur(db.Cnx);
+            Assert.Equal(1, sup.code_medecin);
+            Assert.Equal("Superviseur", Medecin.groupes(db.Cnx).Single(g => g.code_groupe == sup.code_groupe).lib_groupe);
+
+            Assert.Null(GynDataUtil.ConnexionFromIniFile(db.WriteIni("wrong", "bad.ini"), out _));
+        }
+
+        [Fact]
+        public void TableClass_RoundTripWithBinaryAndNullColumns()
+        {
+            int code = RoundTrip(db.Cnx);
+            Assert.Equal(code, db.Cnx.LookUpNumeric(null, "select gen_id(GJOURNAL_REMPLACANTS, 0) from rdb$database"));
+        }
+
+        /// <summary>Insert (key from the generator or auto-increment), load, update, XML, delete; returns the key.</summary>
+        public static int RoundTrip(Connexion cnx)
+        {
+            byte[] detail = Enumerable.Range(0, 256).Select(i => (byte)i).ToArray();
+            var j = new JOURNAL_REMPLACANTS(cnx) { code_user = 0, code_remplacant = 7, detail = detail, station = "Poste-é", date_creation = new DateTime(2024, 2, 29, 8, 30, 0) };
+            Assert.True(j.saveToDB());
+            int code = j.code_journal;
+            Assert.True(code > 0);
+            Assert.Equal(1, cnx.LookUpNumeric(null, "select count(*) from JOURNAL_REMPLACANTS where code_user is null and user_windows = '' and code_journal = " + code));
+
+            var loaded = new JOURNAL_REMPLACANTS(cnx, code);
+            Assert.True(loaded.loadFromDB());
+            Assert.Equal(detail, loaded.detail);
+            Assert.Equal("Poste-é", loaded.station);
+            Assert.Equal(new DateTime(2024, 2, 29, 8, 30, 0), loaded.date_creation);
+
+            loaded.code_user = 3;
+            loaded.date_creation = DateTime.MinValue; // written as NULL
+            loaded.detail = new byte[] { 0xFF, 0x00, 0x80 };
+            Assert.True(loaded.saveToDB(), loaded.lastError);
+            var again = new JOURNAL_REMPLACANTS(cnx, code);
+            again.loadFromDB();
+            Assert.Equal(3, again.code_user);
+            Assert.Equal(DateTime.MinValue, again.date_creation);
+            Assert.Equal(new byte[] { 0xFF, 0x00, 0x80 }, again.detail);
+
+            var copy = new JOURNAL_REMPLACANTS(XElement.Parse(loaded.ToXML()));
+            Assert.Equal(code, copy.code_journal);
+            Assert.Equal(loaded.detail, copy.detail);
+            Assert.Equal("Poste-é", copy.station);
+
+            Assert.True(again.deleteFromDB());
+            Assert.False(new JOURNAL_REMPLACANTS(cnx).loadFromDB(code));
+            return code;
+        }
+
+        [Fact]
+        public void ReaderOnACommand_LeavesTheSharedConnectionOpen()
+        {
+            Connexion cnx = GynDataUtil.ConnexionFromIniFile(db.Ini, out _);
+            var found = cnx.Find(cnx.CreateCommand("select * from GLB_MEDECIN"), r => new GLB_MEDECIN(cnx, r));
+            Assert.Equal("Superviseur", found.Single().nom);
+            Assert.Equal(ConnectionState.Open, cnx.gynCnx.State);
+            Assert.Single(Medecin.medecins(cnx)); // returns nothing on a closed connection
+            cnx.Close();
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.IO;
+using RallaLin.database;
+using Xunit;
+
+namespace RallaLin.Tests
+{
+    /// <summary>The MySQL branch on MariaDB (tools/prepare.d/20-mariadb.sh: user gyn, base gyndata_test).</summary>
+    public class MariaDbTests
+    {
+        [Fact]
+        public void TableClass_RoundTripOnMariaDb()
+        {
+            string ini = Path.Combine(Path.GetTempPath(), "rallalin-mysql-" + Guid.NewGuid().ToString("N") + ".ini");
+            File.WriteAllText(ini, "[CNX]\r\nDataBaseType=MySQL\r\nDataBaseName=gyndata_test\r\nHost=127.0.0.1\r\nPort=3306\r\nLogin=gyn\r\nPassword=gyn\r\n");
+            Connexion cnx = GynDataUtil.ConnexionFromIniFile(ini, out _);
+            File.Delete(ini);
+            Assert.Equal(Connexion.mysql, cnx.DatabaseProvider);
+            GynDataTests.RoundTrip(cnx);
+            cnx.Close();
+        }
+    }
+}
