@@ -30,6 +30,10 @@ namespace RallaLin.Tests
             Assert.Equal("280017512345642", loaded.MatriculeINS);
             Assert.Equal(INS_Nature.INS_NIR, loaded.ins_nature);
             Assert.Equal("F", loaded.INS_Sexe); // no sex stored reads as 2
+
+            var copy = new GLB_PATIENT();
+            Assert.True(copy.loadFromXML(System.Xml.Linq.XElement.Parse(loaded.ToXML())));
+            Assert.Equal("280017512345642", copy.MatriculeINS);
         }
 
         [Fact]

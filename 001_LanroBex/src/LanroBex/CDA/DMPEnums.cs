@@ -1,3 +1,4 @@
+using System.Xml.Serialization;
 using System;
 
 namespace LanroBex.CDA
@@ -5,6 +6,7 @@ namespace LanroBex.CDA
     /// <summary>Etat d'envoi d'un document au DMP.</summary>
     public enum DMPStatus
     {
+        [XmlEnum("0")] UNKNOWN = 0,
     }
 
     /// <summary>Codes de confidentialité d'un document DMP (cumulables).</summary>

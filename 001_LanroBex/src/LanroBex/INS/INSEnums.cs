@@ -1,13 +1,17 @@
+using System.Xml.Serialization;
+
 namespace LanroBex.INS
 {
     /// <summary>Statut de l'identité nationale de santé d'un patient.</summary>
     public enum INS_Status
     {
+        [XmlEnum("0")] UNKNOWN = 0,
     }
 
     /// <summary>Attribut de l'identité (INSi).</summary>
     public enum INS_Attribute
     {
+        [XmlEnum("0")] UNKNOWN = 0,
     }
 
     /// <summary>Nature de l'INS, d'après l'OID de son matricule.</summary>
@@ -29,5 +33,6 @@ namespace LanroBex.INS
     /// <summary>Type d'appel au téléservice INSi.</summary>
     public enum INS_CallType
     {
+        [XmlEnum("0")] UNKNOWN = 0,
     }
 }
