@@ -265,7 +265,7 @@ namespace IEvolution2.Tests
         }
 
         /// <summary>Runs on its own UI thread: a version-mismatch box would block it past the wait.</summary>
-        static void InForm(Action<Form> job)
+        internal static void InForm(Action<Form> job)
         {
             Exception error = null;
             var t = new Thread(() =>

@@ -52,8 +52,28 @@ int ie_file_read_all(const ie_wchar *name, ie_buf *out);
 int ie_file_write(const ie_wchar *name, const void *p, size_t n);
 void ie_buf_add(ie_buf *b, const void *p, size_t n);
 
-/* Image list entries (multi.c): the per-image parameters handle. */
+/* TIFF over memory (tiff.c). */
+typedef struct { ie_buf b; uint64_t pos; } ie_mem;
+struct tiff *ie_tiff_open(ie_mem *m, const char *mode);
+
+/* Bitmaps and codecs (codec.c): 32-bit BGRA rows top down; pf is an IEImage.PixelFormat. */
+enum { PF_NONE, PF_BW, PF_PAL8, PF_GRAY8, PF_GRAY16, PF_RGB24 };
+enum { F_UNKNOWN = 0, F_TIFF = 1, F_GIF = 2, F_JPEG = 3, F_BMP = 5, F_PNG = 8 }; /* IEFileFormats */
+typedef struct { int w, h, pf; uint8_t *px; } ie_bmp;
+ie_bmp *ie_bmp_new(int w, int h, int pf);
+ie_bmp *ie_bmp_dup(const ie_bmp *b);
+ie_bmp *ie_bmp_crop(const ie_bmp *b, int x1, int y1, int x2, int y2);
+void ie_bmp_free(ie_bmp *b);
+int ie_decode(const uint8_t *p, size_t n, ie_bmp ***frames, double **delays); /* frames read */
+int ie_encode(ie_bmp **frames, const uint64_t *params, const double *delays, int n, int format, ie_buf *out);
+int ie_ext_format(const ie_wchar *name);
+
+/* Image parameters (images.c), filled from a file's page. */
 uint64_t ie_params_new(void);
-int ie_params_load(uint64_t params, const uint8_t *p, size_t n, const ie_wchar *name);
+int ie_params_load(uint64_t params, const uint8_t *p, size_t n, const ie_wchar *name, int page);
+
+/* Views (view.c): the bitmap a view shows, and setting it (the view then fits if asked). */
+ie_bmp *ie_view_bmp(uint64_t hview);
+void ie_view_set(uint64_t hview, ie_bmp *b);
 
 #endif

@@ -29,7 +29,7 @@ typedef struct {
 #define TH(h) ((thandler *)(uintptr_t)(h))
 
 /* ---- libtiff over memory ---- */
-typedef struct { ie_buf b; toff_t pos; } mem;
+typedef ie_mem mem;
 static tmsize_t m_read(thandle_t h, void *p, tmsize_t n)
 {
     mem *m = h;
@@ -61,7 +61,7 @@ static toff_t m_size(thandle_t h) { return ((mem *)h)->b.n; }
 static int m_map(thandle_t h, void **p, toff_t *n) { return 0; }
 static void m_unmap(thandle_t h, void *p, toff_t n) {}
 
-static TIFF *m_open(mem *m, const char *mode)
+TIFF *ie_tiff_open(ie_mem *m, const char *mode)
 {
     TIFFSetWarningHandler(NULL);
     TIFFSetErrorHandler(NULL);
@@ -154,7 +154,7 @@ static void tag_value(int type, const void *data, uint32_t i, double *d)
 
 static int read_tiff(thandler *h, mem *m, int at, int first_only)
 {
-    TIFF *tif = m_open(m, "rm");
+    TIFF *tif = ie_tiff_open(m, "rm");
     if (!tif) return 0;
     if (at < 0 || at > h->n) at = h->n;
     h->big_endian = TIFFIsBigEndian(tif);
@@ -254,7 +254,7 @@ static int skip_on_write(int code)
 static int write_tiff(thandler *h, int only, mem *m)
 {
     memset(m, 0, sizeof *m);
-    TIFF *tif = m_open(m, h->version == 43 ? "w8" : h->big_endian ? "wb" : "wl");
+    TIFF *tif = ie_tiff_open(m, h->version == 43 ? "w8" : h->big_endian ? "wb" : "wl");
     if (!tif) return 0;
     for (int pg = 0; pg < h->n; pg++) {
         tpage *p = &h->p[pg];
@@ -384,7 +384,7 @@ IEAPI void *TIETIFFHandlerGetTagDescription(uint64_t hh, int32_t pg, int32_t i)
     static TIFF *names;
     static mem m;
     ttag *t = tag(TH(hh), pg, i);
-    if (!names) names = m_open(&m, "w");
+    if (!names) names = ie_tiff_open(&m, "w");
     const TIFFField *f = t && names ? TIFFFindField(names, t->code, TIFF_ANY) : NULL;
     return ie_w(f ? TIFFFieldName(f) : "Unknown");
 }
