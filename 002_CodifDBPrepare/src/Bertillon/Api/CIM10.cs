@@ -37,11 +37,11 @@ namespace Bertillon.Api
                             // si la clé est déterminée correctement
                             if (criterias.SearchingCriteria != null)
                             {
-                                // Only texts of 4 characters or fewer are tried as a code prefix.
-                                // Longer texts leave rows empty and go straight to the label
-                                // search.
+                                // Only texts of 4 characters or fewer are tried as a code prefix,
+                                // in upper case as the codes are. Longer texts leave rows empty and
+                                // go straight to the label search.
                                 if (criterias.SearchingCriteria.Length <= 4)
-                                    rows = await DataEntityUtils.LoadTableAsync<cim10_diag>(Where.Like("CodeDiag", $"{criterias.SearchingCriteria + "%"}"), cnx);
+                                    rows = await DataEntityUtils.LoadTableAsync<cim10_diag>(Where.Like("CodeDiag", $"{criterias.SearchingCriteria.ToUpper() + "%"}"), cnx);
                                 if (rows.Count == 0)
                                 {
                                     // Label prefix match comes first, then a substring match if

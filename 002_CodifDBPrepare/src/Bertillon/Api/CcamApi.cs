@@ -100,8 +100,9 @@ namespace Bertillon.Api
                             if (!string.IsNullOrEmpty(criterias.SearchingCriteria))
                             {
                                 // Text search replaces any tree result when both criteria are
-                                // given. It first tries a prefix match on the act key.
-                                rows = await DataEntityUtils.LoadTableAsync<CCAM_ACTES>(Where.Like("cle_acte", criterias.SearchingCriteria + "%"), cnx);
+                                // given. It first tries a prefix match on the act key, in upper
+                                // case as the keys are.
+                                rows = await DataEntityUtils.LoadTableAsync<CCAM_ACTES>(Where.Like("cle_acte", criterias.SearchingCriteria.ToUpper() + "%"), cnx);
                                 if (rows.Count == 0)
                                 {
                                     // If no key matches, it falls back to a substring match on the

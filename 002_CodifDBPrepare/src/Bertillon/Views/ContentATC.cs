@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using Genius.Controls.Controls;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Windows.Forms.VisualStyles;
-using Bertillon.DAL;
-using Bertillon.DAL.Entity;
 using Genius.Controls.TreeView;
 using DorroRo.Services;
 using Bravizo.Helpers;
@@ -17,9 +15,7 @@ using Genius.Controls.TreeView.Colors;
 using DorroRo.Domain;
 using System.Xml.Serialization;
 using System.Xml.XPath;
-using Bertillon.MODEL.ViewModel;
 using System.IO.Compression;
-using Bertillon.Class;
 
 namespace Bertillon.Views
 {
@@ -222,8 +218,8 @@ namespace Bertillon.Views
             // An entry found by both label and code appears only once. The descending sort within
             // a group of equal codes keeps their order, so the copy from the label search is the
             // one kept.
-            List<Atc> searchResults = searchList
-                .Concat(searchCodeList)
+            List<Atc> searchResults = (searchList ?? Enumerable.Empty<Atc>())
+                .Concat(searchCodeList ?? Enumerable.Empty<Atc>())
                 .GroupBy(x => x.Code)
                 .Select(g => g.OrderByDescending(x => x.Code).First())
                 .ToList();

@@ -7,7 +7,6 @@ using Genius.Controls.TreeView;
 using Genius.Controls.TreeView.Colors;
 using Genius.Controls.TreeView.Columns;
 using Genius.Controls.TreeView.Editors;
-using PerfectWork;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -47,6 +46,15 @@ namespace Bertillon.Views
         private Panel verticalPanel; 
         private System.ComponentModel.IContainer components = null;
         #endregion       
+
+        // Réglages de la vue, donnés par qui l'ouvre : la classification, le titre, la couleur des
+        // boutons et bandeaux, les deux champs (code, libellé) des colonnes de la grille et les
+        // noeuds racine de l'arbre (null : pas d'arbre). viewerUrl est dans MyDockContent.
+        public ClassificationType classificationType;
+        public string caption;
+        public System.Drawing.Color color;
+        public string[] gridResultFields;
+        public IEnumerable<object> chapters;
 
         public ContentCommon() => InitializeComponent();
 
@@ -188,7 +196,7 @@ namespace Bertillon.Views
                 {
                     if (e.Node.Tag is CCAM_ARBORESCENCE && e.Node.Nodes.Count == 0)
                     {
-                        var codeMenu = (e.Node.Tag as CCAM_ARBORESCENCE)?.code_menu;
+                        var codeMenu = (e.Node.Tag as CCAM_ARBORESCENCE).code_menu;
 
                         var res = Api.CcamApi
                             .Get(new CCAMCriterias

@@ -136,7 +136,7 @@ namespace Bertillon.Views
                             DorroRo.Domain.PackList packs = dalverexProduct.GetService<DorroRo.Services.PackService>().SearchByProductId(product.Id);
                             // Products without a pack are left out. The node holds only the first
                             // pack, so selecting it opens that pack's monograph.
-                            if (packs.Count > 0)
+                            if (packs != null && packs.Count > 0)
                             {
                                 treeView.Nodes.Add(new TreeNode() { Tag = packs[0], Text = product.Name });
                             }
@@ -193,7 +193,7 @@ namespace Bertillon.Views
                         DorroRo.Domain.ProductList products = dalverexProduct.GetService<DorroRo.Services.ProductService>().SearchByAtcId(atc.Id);
                         // Classes matched by name appear only when they have products, and their
                         // children are packs.
-                        if (products.Count > 0)
+                        if (products != null && products.Count > 0)
                         {
                             TreeNode noeud = new TreeNode() { Tag = atc, Text = atc.Name };
                             treeView.Nodes.Add(noeud);

@@ -1,5 +1,3 @@
-using Bravizo.Database;
-using Bravizo.Views.Dialogs;
 using CefSharp;
 using CefSharp.WinForms;
 using System;
