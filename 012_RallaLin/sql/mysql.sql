@@ -1454,6 +1454,50 @@ CREATE TABLE wrk_upscompteur (
   PRIMARY KEY (code_upscompteur)
 ) ENGINE=InnoDB;
 
+-- Tables des modules hors de ce dépôt (consultation, synthèse, questionnaires, antécédents, agenda) :
+-- GLB_MEDECIN.allowToDeleteFromDB et deleteFromDB les lisent et les mettent à jour par leur nom ; elles
+-- n'ont ici que les colonnes que ce code nomme.
+CREATE TABLE con_consultation (
+  code_medecin INT
+) ENGINE=InnoDB;
+
+CREATE TABLE syn_synthese (
+  code_medecin INT
+) ENGINE=InnoDB;
+
+CREATE TABLE que_interview (
+  code_medecin INT
+) ENGINE=InnoDB;
+
+CREATE TABLE ant_classe (
+  code_medecin INT
+) ENGINE=InnoDB;
+
+CREATE TABLE ant_tc_classe_medecin (
+  code_medecin INT
+) ENGINE=InnoDB;
+
+CREATE TABLE ant_antecedent_patient (
+  code_medecin INT
+) ENGINE=InnoDB;
+
+CREATE TABLE ant_commentaire_patient (
+  code_medecin INT
+) ENGINE=InnoDB;
+
+CREATE TABLE ant_allergie (
+  code_medecin INT
+) ENGINE=InnoDB;
+
+CREATE TABLE par_agenda (
+  code_medecin INT
+) ENGINE=InnoDB;
+
+CREATE TABLE wrk_agenda_rdv (
+  creation_user INT,
+  modification_user INT
+) ENGINE=InnoDB;
+
 -- Premier démarrage : le groupe et l'utilisateur Superviseur (mot de passe vide, à changer).
 INSERT INTO glb_groupe (code_groupe, lib_groupe, est_medecin, ordre, inactif, est_remplacant, peut_se_loguer, groupe_titulaire)
   VALUES (1, 'Superviseur', 0, 0, 0, 0, -1, 0);

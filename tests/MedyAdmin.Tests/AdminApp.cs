@@ -101,6 +101,7 @@ namespace MedyAdmin.Tests
             catch (InvalidOperationException) { }
             ui.Join(20000);
             Program.GetField("fMain").SetValue(null, null);
+            Program.GetField("currentUser").SetValue(null, null);
         }
     }
 }

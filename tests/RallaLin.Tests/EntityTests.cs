@@ -37,6 +37,23 @@ namespace RallaLin.Tests
         }
 
         [Fact]
+        public void Medecin_DeletedOnlyOnceNothingNamesHim_WithHisOwnSettings()
+        {
+            var med = new GLB_MEDECIN(cnx) { nom = "Durand", prenom = "Paul", code_groupe = 1 };
+            med.saveToDB();
+            var ordo = new ORD_ORDONNANCE(cnx) { code_patient = 7, code_medecin = med.code_medecin, date_creation = DateTime.Today };
+            ordo.saveToDB();
+            Assert.False(med.allowToDeleteFromDB(null)); // a prescription still names him
+
+            ordo.deleteFromDB();
+            new OPT_STYLE(cnx) { code_medecin = med.code_medecin, libelle = "titre" }.saveToDB();
+            Assert.True(med.allowToDeleteFromDB(null));
+            Assert.True(med.deleteFromDB(null));
+            Assert.Equal(0, cnx.LookUpNumeric(null, "select count(*) from GLB_MEDECIN where code_medecin = " + med.code_medecin));
+            Assert.Equal(0, cnx.LookUpNumeric(null, "select count(*) from OPT_STYLE where code_medecin = " + med.code_medecin));
+        }
+
+        [Fact]
         public void ComCanal_SettingsKeptInItsXmlColumn()
         {
             var canal = new PAR_COMCANAL(cnx) { code_medecin = 5, libelle = "Messagerie", canal_type = ComCanalType_Enum.EMail, isactif = -1,

@@ -78,7 +78,7 @@ namespace RallaLin.database
         /// Supprime le type d'ordonnance et ses détails de la base
         /// </summary>
         /// <returns>True if success</returns>
-        public virtual bool deleteFromDB(DbTransaction transac)
+        public override bool deleteFromDB(DbTransaction transac)
         {
             // Deletes the detail rows first, then the template, both inside the caller's
             // transaction.
