@@ -30,7 +30,7 @@ namespace LanroBex.Tests
         /// A SoftHSM2 token standing for the card: created with softhsm2-util, then the CPS data
         /// objects are written as public CKO_DATA objects.
         /// </summary>
-        private static void PrepareToken()
+        internal static void PrepareToken()
         {
             lock (tokenLock)
             {
@@ -83,6 +83,7 @@ namespace LanroBex.Tests
             try
             {
                 Cps cps = AssertionFactory.CpsList.Single(c => c.Nom == TestEnv.TokenLabel);
+                Context.SessionCPS?.Close(); // an earlier test's session would keep the token logged in
                 Context.SlotCPS = new Slot(Cryptoki.Instance, cps.SlotId);
                 Context.SessionCPS = Context.SlotCPS.OpenSession(Session.SessionFlag.ReadOnly);
 

@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using LanroBex;
 using ProSanteConnectStandIn;
+using SanteServicesStandIn;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -26,6 +27,9 @@ namespace LanroBex.Tests
         public static readonly string Dir = Path.Combine(Path.GetTempPath(), "lanrobex-tests-" + Guid.NewGuid().ToString("N"));
         public static readonly string IniFile = Path.Combine(Dir, "lanrobex.ini");
         public static readonly ProSanteConnectServer Psc;
+        /// <summary>Stand-in of the national web services (ApCV, ePrescription, AAT, DMP), over HTTPS.</summary>
+        public static readonly SanteServer Sante;
+        public static readonly string LogDir = Path.Combine(Dir, "logs") + Path.DirectorySeparatorChar;
 
         static TestEnv()
         {
@@ -36,12 +40,19 @@ namespace LanroBex.Tests
 
             Psc = new ProSanteConnectServer(FreePort(), ClientId, Secret);
             Psc.Start();
+            Sante = new SanteServer(0, SanteServer.CreateCertificate(Path.Combine(Dir, "cert")));
+            Sante.Start();
+            // The stand-in's own test certificate is the only one trusted besides the usual checks.
+            ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) =>
+                errors == System.Net.Security.SslPolicyErrors.None || cert.GetCertHashString() == Sante.Certificate.Thumbprint;
+            Directory.CreateDirectory(LogDir);
 
             File.WriteAllText(IniFile, string.Join("\n",
                 "[CPS]", "Pkcs11Library=/usr/lib/softhsm/libsofthsm2.so",
                 "[ProSanteConnect]", "URL=http://127.0.0.1:" + Psc.Port + "/auth/realms/test/protocol/openid-connect",
                 "clientId=" + ClientId, "secretId=" + Secret,
-                "[DMP]", "Log=0", ""));
+                "[ApCV]", "Enabled=1", "URL=" + Sante.Url("/wssoap/apcv/auth/1/0"), "Log=1", "LogFolder=" + LogDir,
+                "[DMP]", "Log=1", "LogFolder=" + LogDir, "LPS_Nom=LanroBex", "LPS_Version=1.0", ""));
             Context.ConfigIniFile = IniFile;
         }
 

@@ -316,7 +316,7 @@ namespace LanroBex
                     ? cartIndTyp.IdentiteAMO.NIRCertifie.Value + " " + cartIndTyp.IdentiteAMO.NIRCertifie.cle
                     : string.Empty,
                         nomPatronymique = cartIndTyp.IdentiteAMO?.NomFamille?.Trim(),
-                        nomUsuel = cartIndTyp.IdentiteAMO?.NomFamille?.Trim(),
+                        nomUsuel = cartIndTyp.IdentiteAMO?.NomUsage?.Trim(),
                         prenomUsuel = cartIndTyp.IdentiteAMO?.Prenom?.Trim(),
                         rangDeNaissance = cartIndTyp.IdentiteAMO?.DateNaissance?.rang,
                     },

@@ -8,7 +8,6 @@ using System.ServiceModel;
 using System.Text;
 using Genius.Controls.TreeView;
 using SharpVectors.Renderers.Forms;
-using LanroBex.Tools;
 using cwRibbon;
 using LanroBex.ApCV;
 
@@ -81,7 +80,7 @@ namespace LanroBex
             PnlSelectMode.Location = new Point(10, 127);
             PnlSelectMode.Size = new Size(640, 300);
             PnlVitaleApCVqrcode.Location = PnlSelectMode.Location;
-            PnlSelectMode.Size = PnlSelectMode.Size;
+            PnlVitaleApCVqrcode.Size = PnlSelectMode.Size;
 
             PnlPatientFinder.Location = new Point(10, 127);
             PnlPatientFinder.Size = new Size(640, 300);
@@ -816,10 +815,10 @@ namespace LanroBex
                 lineRtf(rtfBox, string.Empty, ApiLec.DicoValue(ApiLec.apiLec_Tables.TABLE_SERVAMO, benef.amo.service.codeService), true);
                 if (benef.amo.service.periodeService.DateDebut != null)
                 {
-                    periode += "du " + benef.amo.service.periodeService.DateDebut.Value.ToShortDateString();
+                    periode = "du " + benef.amo.service.periodeService.DateDebut.Value.ToShortDateString();
                     if (benef.amo.service.periodeService.DateFin != null)
                         periode += " au " + benef.amo.service.periodeService.DateFin.Value.ToShortDateString();
-                    periode += "\r\n";
+                    lineRtf(rtfBox, string.Empty, periode, true);
                 }
             }
 

@@ -4,6 +4,21 @@ namespace LanroBex.ePrescription {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:ir:ar_recheprescr")]
     public class ARRECHEPRESCR {
+
+        /// <summary>
+        /// Une prescription trouvée : numéro, date, type et nombre de lignes.
+        /// </summary>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string Numero { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public System.DateTime Date { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string Type { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="integer", Order=3)]
+        public string NbLignes { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3")]
