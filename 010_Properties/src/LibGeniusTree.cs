@@ -64,7 +64,7 @@ internal static class LibGeniusTree
 
         // At 96 DPI the ratio is 1, so scaling is skipped; at any other DPI both heights are
         // rescaled once per call, which means a second call on the same grid scales them again.
-        if (JalladexExt.ratioDPI != 96)
+        if (JalladexExt.ratioDPI != 1)
         {
             grid.DefaultNodeHeight = JalladexExt.MakeRatioDPI(grid.DefaultNodeHeight);
             grid.HeaderHeight = JalladexExt.MakeRatioDPI(grid.HeaderHeight);
@@ -301,9 +301,8 @@ internal static class LibGeniusTree
                 break;
             case Keys.Down:
                 e.SuppressKeyPress = true;
-                // Index is never equal to Count, so this always passes for a non-empty grid; on
-                // the last row NextSibling is passed to SelectNode.
-                if (prfGrid.Nodes.Count > 0 && prfGrid.SelectedNode.Index < prfGrid.Nodes.Count)
+                // Moves only among siblings; the last one has no next sibling, so Down stops there.
+                if (prfGrid.Nodes.Count > 0 && prfGrid.SelectedNode.Index < prfGrid.Nodes.Count - 1)
                 {
                     prfGrid.SelectNode(prfGrid.SelectedNode.NextSibling);
                     prfGrid.ShowNode(prfGrid.SelectedNode);
@@ -343,9 +342,8 @@ internal static class LibGeniusTree
                 break;
             case Keys.Down:
                 e.SuppressKeyPress = true;
-                // Compares the sibling Index with the total node count, so this test does not stop
-                // at the last visible node.
-                if (prfGrid.TotalCount > 0 && prfGrid.SelectedNode.Index < prfGrid.TotalCount)
+                // Moves through visible nodes, children included; Down stops at the last one.
+                if (prfGrid.TotalCount > 0 && prfGrid.SelectedNode.NextVisible != null)
                 {
                     prfGrid.SelectNode(prfGrid.SelectedNode.NextVisible);
                     prfGrid.ShowNode(prfGrid.SelectedNode);
