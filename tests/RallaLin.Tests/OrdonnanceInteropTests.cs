@@ -37,6 +37,12 @@ namespace RallaLin.Tests
             Assert.Equal(new[] { amox.code_ligne }, Ordonnance.prescriptionsEnCours(cnx, 42, 0).Select(p => p.code_ligne));
             Assert.Equal(2, Ordonnance.momentsEnCours(cnx, 42, 0).Count);
             Assert.Empty(Ordonnance.lignesEnCours(cnx, 42, ordo.code_ordonnance));
+
+            // Line templates: the LAP ones hold XML, the others plain text.
+            new ORD_LIGNE_TYPE(cnx) { code_medecin = 5, genre = ORD_LigneGenre_Enum.TP_MEDIC, libelle = "LAP", donnees = GynDataUtil.StringToBytes("<ligne/>") }.saveToDB();
+            new ORD_LIGNE_TYPE(cnx) { code_medecin = 5, genre = ORD_LigneGenre_Enum.TP_MEDIC, libelle = "Texte", donnees = GynDataUtil.StringToBytes("1 cp le soir") }.saveToDB();
+            Assert.Equal(new[] { "LAP" }, Ordonnance.lignesTypes(cnx, 5, true).Select(l => l.libelle));
+            Assert.Equal("1 cp le soir", GynDataUtil.BytesToString(Ordonnance.lignesTypes(cnx, 5, false).Single().donnees));
         }
 
         [Fact]
