@@ -43,6 +43,12 @@ namespace RallaLin.Tests
             new ORD_LIGNE_TYPE(cnx) { code_medecin = 5, genre = ORD_LigneGenre_Enum.TP_MEDIC, libelle = "Texte", donnees = GynDataUtil.StringToBytes("1 cp le soir") }.saveToDB();
             Assert.Equal(new[] { "LAP" }, Ordonnance.lignesTypes(cnx, 5, true).Select(l => l.libelle));
             Assert.Equal("1 cp le soir", GynDataUtil.BytesToString(Ordonnance.lignesTypes(cnx, 5, false).Single().donnees));
+
+            // ePrescription traces of the station: after the last sending, up to midnight today.
+            var trace = new TRC_EPRESCRIPTION(cnx) { code_medecin = 5, dh_action = today.AddHours(-12), action = "creer" };
+            trace.saveToDB();
+            Assert.Equal(new[] { trace.code_trace_eprescription }, Ordonnance.GetTracesPosteForMedecin(cnx, 5, today.AddDays(-1)).Select(t => t.code_trace_eprescription));
+            Assert.Empty(Ordonnance.GetTracesPosteForMedecin(cnx, 5, today.AddHours(-12)));
         }
 
         [Fact]

@@ -570,7 +570,7 @@ namespace RallaLin.query
                 // One second is added so that a trace stamped exactly at date_begin, plus one
                 // second, is not returned. Only traces after that point and up to midnight at the
                 // start of today are read.
-                cmd.Parameters.Add(cnx.CreateParameter("date_begin", cnx.SqlDateTime(date_begin.AddSeconds(1))));
+                cmd.Parameters.Add(cnx.CreateParameter("date_begin", date_begin.AddSeconds(1)));
                 // DateTime.Today is midnight, so traces recorded earlier today fall outside the
                 // window.
                 cmd.Parameters.Add(cnx.CreateParameter("date_end", DateTime.Today));
