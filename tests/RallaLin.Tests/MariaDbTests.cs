@@ -17,6 +17,11 @@ namespace RallaLin.Tests
             File.Delete(ini);
             Assert.Equal(Connexion.mysql, cnx.DatabaseProvider);
             GynDataTests.RoundTrip(cnx);
+
+            var raccourci = new OPT_RACCOURCI(cnx) { libelle = "Calculatrice", chemin = "calc", parametres = "-s", groups = "*", users = "*", computername = "*" };
+            raccourci.BeginEdit();
+            raccourci.saveToDB(null);
+            Assert.True(raccourci.code_raccourci > 0); // its own insert reads the generated key
             cnx.Close();
         }
     }

@@ -185,7 +185,7 @@ namespace RallaLin.database
                         {
                             cmd.ExecuteNonQuery();
                             cmd.CommandText = cnx.LastInsertIdCommand;
-                            this.pkid = (int)((long)cmd.ExecuteScalar());
+                            this.pkid = Convert.ToInt32(cmd.ExecuteScalar());
                         }
                         else if (cnx.DatabaseProvider == "FirebirdSql.Data.FirebirdClient")
                         {
