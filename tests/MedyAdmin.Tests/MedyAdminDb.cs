@@ -1,9 +1,8 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using FirebirdSql.Data.FirebirdClient;
 using RallaLin.database;
 using RallaLin.query;
+using RallaLin.Tests;
 
 namespace MedyAdmin.Tests
 {
@@ -15,30 +14,18 @@ namespace MedyAdmin.Tests
     /// </summary>
     public sealed class MedyAdminDb : IDisposable
     {
-        public static readonly string Password = Environment.GetEnvironmentVariable("FIREBIRD_PASSWORD") ?? "masterkey";
-        public readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "medyadmin-" + Guid.NewGuid().ToString("N"))).FullName;
-        public readonly string File = "/tmp/medyadmin-" + Guid.NewGuid().ToString("N") + ".fdb";
+        private readonly FirebirdDb db = new FirebirdDb();
+        public static string Password => FirebirdDb.Password;
+        public string Dir => db.Dir;
+        public Connexion Cnx => db.Cnx;
         public readonly string Ini;
-        public readonly Connexion Cnx;
         public readonly int MartinCode;
 
         public MedyAdminDb()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!System.IO.File.Exists(Path.Combine(root, "tools", "create-db.sh"))) root = Path.GetDirectoryName(root);
-            var psi = new ProcessStartInfo("bash", "tools/create-db.sh " + File) { WorkingDirectory = root, UseShellExecute = false, RedirectStandardError = true };
-            psi.EnvironmentVariables["FIREBIRD_PASSWORD"] = Password;
-            using (var p = Process.Start(psi))
-            {
-                string err = p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                if (p.ExitCode != 0) throw new Exception("create-db.sh: " + err);
-            }
             Directory.CreateDirectory(Path.Combine(Dir, "MODELE"));
-            Ini = Path.Combine(Dir, "gynelog.ini");
-            System.IO.File.WriteAllText(Ini, "[CNX]\r\nDataBaseType=FireBird\r\nDataBaseName=" + File + "\r\nHost=127.0.0.1\r\nPort=3050\r\nLogin=SYSDBA\r\nPassword=" + Password
-                + "\r\n[CHEMINS]\r\nModele=" + Path.Combine(Dir, "MODELE") + "\r\n");
-            Cnx = GynDataUtil.ConnexionFromIniFile(Ini, out _);
+            Ini = db.WriteIni(Password);
+            System.IO.File.AppendAllText(Ini, "[CHEMINS]\r\nModele=" + Path.Combine(Dir, "MODELE") + "\r\n");
 
             GLB_MEDECIN sup = Medecin.Superviseur(Cnx);
             sup.mot_passe_medecin = "sup";
@@ -54,9 +41,7 @@ namespace MedyAdmin.Tests
 
         public void Dispose()
         {
-            Cnx.Close();
-            FbConnection.DropDatabase(Cnx.connectionString);
-            Directory.Delete(Dir, true);
+            db.Dispose();
         }
     }
 }

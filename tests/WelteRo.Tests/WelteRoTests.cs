@@ -1,58 +1,28 @@
 using System;
 using System.Collections.ObjectModel;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using FirebirdSql.Data.FirebirdClient;
 using Microsoft.VisualBasic.ApplicationServices;
+using RallaLin.Tests;
 using Xunit;
 
 namespace WelteRo.Tests
 {
-    /// <summary>A fresh database from the shipped schema (tools/create-db.sh) and its gynelog.ini.</summary>
-    public sealed class WelteRoDb : IDisposable
-    {
-        public readonly string File = "/tmp/welte-" + Guid.NewGuid().ToString("N") + ".fdb";
-        public readonly string Ini = Path.Combine(Path.GetTempPath(), "welte-" + Guid.NewGuid().ToString("N") + ".ini");
-        private readonly string password = Environment.GetEnvironmentVariable("FIREBIRD_PASSWORD") ?? "masterkey";
-
-        public WelteRoDb()
-        {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!System.IO.File.Exists(Path.Combine(root, "tools", "create-db.sh"))) root = Path.GetDirectoryName(root);
-            var psi = new ProcessStartInfo("bash", "tools/create-db.sh " + File) { WorkingDirectory = root, UseShellExecute = false, RedirectStandardError = true };
-            psi.EnvironmentVariables["FIREBIRD_PASSWORD"] = password;
-            using (var p = Process.Start(psi))
-            {
-                string err = p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                if (p.ExitCode != 0) throw new Exception("create-db.sh: " + err);
-            }
-            System.IO.File.WriteAllText(Ini, "[CNX]\r\nDataBaseType=FireBird\r\nDataBaseName=" + File + "\r\nHost=127.0.0.1\r\nPort=3050\r\nLogin=SYSDBA\r\nPassword=" + password + "\r\n");
-        }
-
-        public void Dispose()
-        {
-            FbConnection.DropDatabase("DataSource=127.0.0.1;Port=3050;User=SYSDBA;Password=" + password + ";Database=" + File + ";Pooling=false");
-            System.IO.File.Delete(Ini);
-        }
-    }
-
     /// <summary>
     /// WelteRo started as its Main does (on a UI thread of the test); a second launch is driven
     /// through Program.NewInstanceHandler, on the UI thread, as the Visual Basic base calls it.
     /// </summary>
-    public class WelteRoTests : IClassFixture<WelteRoDb>, IDisposable
+    public class WelteRoTests : IClassFixture<FirebirdDb>, IDisposable
     {
         private static readonly Type Program = typeof(FrmWelteRo).Assembly.GetType("WelteRo.Program");
-        private readonly WelteRoDb db;
+        private readonly FirebirdDb db;
         private readonly Thread ui;
         private readonly FrmWelteRo main;
 
-        public WelteRoTests(WelteRoDb db)
+        public WelteRoTests(FirebirdDb db)
         {
             this.db = db;
             ui = new Thread(() => Program.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new[] { "-inifile=" + db.Ini, "-action=premiere" } }));
