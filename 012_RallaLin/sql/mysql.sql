@@ -71,7 +71,7 @@ CREATE TABLE arc_archive (
 CREATE TABLE arc_data (
   code_arcdata INT NOT NULL AUTO_INCREMENT,
   code_archive INT,
-  donnees LONGBLOB,
+  donnees LONGTEXT,
   PRIMARY KEY (code_arcdata)
 ) ENGINE=InnoDB;
 
@@ -144,7 +144,7 @@ CREATE TABLE cor_correspondant (
   telephone4 TEXT,
   type_tel4 INT,
   e_mail TEXT,
-  divers LONGBLOB,
+  divers LONGTEXT,
   code_groupe_gprim INT,
   mode_envoi INT,
   param_envoi TEXT,
@@ -387,7 +387,7 @@ CREATE TABLE glb_medecin (
   telephone4 TEXT,
   type_tel4 INT,
   e_mail TEXT,
-  mot_passe_medecin TEXT,
+  mot_passe_medecin TEXT COLLATE latin1_bin,
   mot_passe_secretaire TEXT,
   est_medecin INT,
   connected TEXT,
@@ -466,7 +466,7 @@ CREATE TABLE glb_patient (
   type_tel4 INT,
   e_mail TEXT,
   code_profession INT,
-  memo_patient LONGBLOB,
+  memo_patient LONGTEXT,
   nom_conjoint TEXT,
   prenom_conjoint TEXT,
   date_naissance_conjoint DATETIME,
@@ -480,7 +480,7 @@ CREATE TABLE glb_patient (
   telephone4_conjoint TEXT,
   type_tel4_conjoint INT,
   e_mail_conjoint TEXT,
-  memo_conjoint LONGBLOB,
+  memo_conjoint LONGTEXT,
   numero_securite_sociale TEXT,
   memo_secu MEDIUMTEXT,
   code_tiers_payant INT,
@@ -490,7 +490,7 @@ CREATE TABLE glb_patient (
   nom_assure TEXT,
   prenom_assure TEXT,
   dn_assure DATETIME,
-  bloc_note LONGBLOB,
+  bloc_note LONGTEXT,
   champ0 TEXT,
   champ1 TEXT,
   champ2 TEXT,
@@ -617,15 +617,15 @@ CREATE TABLE imp_dossier (
   code_etat INT NOT NULL AUTO_INCREMENT,
   libelle TEXT,
   sign_mode INT,
-  sign_fusion LONGBLOB,
+  sign_fusion LONGTEXT,
   ant_mode INT,
-  ant_fusion LONGBLOB,
+  ant_fusion LONGTEXT,
   cons_mode INT,
-  cons_fusion LONGBLOB,
+  cons_fusion LONGTEXT,
   ordo_mode INT,
   synth_mode INT,
-  incidence_date_debut LONGBLOB,
-  incidence_date_fin LONGBLOB,
+  incidence_date_debut LONGTEXT,
+  incidence_date_fin LONGTEXT,
   PRIMARY KEY (code_etat)
 ) ENGINE=InnoDB;
 
@@ -668,7 +668,7 @@ CREATE TABLE journal_remplacants (
   mode_modification INT,
   mode_reset_mdp INT,
   mode_suppression INT,
-  detail LONGBLOB,
+  detail LONGTEXT,
   station TEXT,
   user_windows TEXT,
   date_creation DATETIME,
@@ -684,7 +684,7 @@ CREATE TABLE opt_interface (
   champ_iup TEXT,
   champ_isp TEXT,
   implemente TEXT,
-  options LONGBLOB,
+  options LONGTEXT,
   PRIMARY KEY (code_interface)
 ) ENGINE=InnoDB;
 
@@ -695,7 +695,7 @@ CREATE TABLE opt_macro (
   code_medecin INT,
   type_action INT,
   traiter INT,
-  options LONGBLOB,
+  options LONGTEXT,
   date_creation DATETIME,
   PRIMARY KEY (code_macro)
 ) ENGINE=InnoDB;
@@ -875,7 +875,7 @@ CREATE TABLE ord_ligne_type (
   libelle TEXT,
   code_medecin INT,
   genre INT,
-  donnees LONGBLOB,
+  donnees LONGTEXT,
   reference TEXT,
   eprescription_type INT,
   eprescription_sous_type INT,
@@ -946,7 +946,7 @@ CREATE TABLE ord_type_detail (
   code_type_detail INT NOT NULL AUTO_INCREMENT,
   code_ordo_type INT,
   genre INT,
-  donnees LONGBLOB,
+  donnees LONGTEXT,
   reference TEXT,
   no_ordre INT,
   PRIMARY KEY (code_type_detail)
@@ -958,7 +958,7 @@ CREATE TABLE par_comcanal (
   libelle TEXT,
   isdefault INT,
   canal_type INT,
-  data LONGBLOB,
+  data LONGTEXT,
   isactif INT,
   lock_medecin TEXT,
   date_lock DATETIME,
@@ -999,8 +999,8 @@ CREATE TABLE par_filtre_details (
   type_item INT,
   code INT,
   champ_fusion TEXT,
-  incidence_reponse1 LONGBLOB,
-  incidence_reponse2 LONGBLOB,
+  incidence_reponse1 LONGTEXT,
+  incidence_reponse2 LONGTEXT,
   type_valeurs INT,
   reponse1 TEXT,
   reponse2 TEXT,
@@ -1015,8 +1015,8 @@ CREATE TABLE par_incidence (
   libelle TEXT,
   reference TEXT,
   syntaxe INT,
-  incidence LONGBLOB,
-  incidence_comp LONGBLOB,
+  incidence LONGTEXT,
+  incidence_comp LONGTEXT,
   ordre INT,
   PRIMARY KEY (code_incidence)
 ) ENGINE=InnoDB;
@@ -1103,8 +1103,8 @@ CREATE TABLE par_profil_sortie (
   join_ft INT,
   join_courrier INT,
   join_ged INT,
-  macro_date_debut LONGBLOB,
-  macro_date_fin LONGBLOB,
+  macro_date_debut LONGTEXT,
+  macro_date_fin LONGTEXT,
   join_hprim INT,
   inc_allergie INT,
   exclude_atcd_categ TEXT,
@@ -1279,7 +1279,7 @@ CREATE TABLE sig_rdv (
 CREATE TABLE the_thesaurus (
   code_thesaurus INT NOT NULL AUTO_INCREMENT,
   libelle TEXT,
-  texte LONGBLOB,
+  texte LONGTEXT,
   code_groupe INT,
   code_medecin INT,
   PRIMARY KEY (code_thesaurus)
@@ -1339,7 +1339,7 @@ CREATE TABLE ups_anomalie (
   fichier TEXT,
   param TEXT,
   titre TEXT,
-  message_erreur LONGBLOB,
+  message_erreur LONGTEXT,
   traiter INT,
   PRIMARY KEY (code_journal)
 ) ENGINE=InnoDB;
@@ -1424,7 +1424,7 @@ CREATE TABLE wrk_journal (
   date_action DATETIME,
   signature TEXT,
   descriptif MEDIUMTEXT,
-  journal LONGBLOB,
+  journal LONGTEXT,
   PRIMARY KEY (code_journal)
 ) ENGINE=InnoDB;
 

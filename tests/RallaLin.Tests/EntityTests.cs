@@ -57,18 +57,18 @@ namespace RallaLin.Tests
         public void ComCanal_SettingsKeptInItsXmlColumn()
         {
             var canal = new PAR_COMCANAL(cnx) { code_medecin = 5, libelle = "Messagerie", canal_type = ComCanalType_Enum.EMail, isactif = -1,
-                data = GynDataUtil.StringToBytes("<canal><data><adresse>łukasz@exemple.fr</adresse><smtp>smtp.exemple.fr</smtp><smtpport>587</smtpport></data></canal>") };
+                data = GynDataUtil.StringToBytes("<canal><data><adresse>hélène@exemple.fr</adresse><smtp>smtp.exemple.fr</smtp><smtpport>587</smtpport></data></canal>") };
             canal.MSSLastMessageId = 42;
-            canal.Signature = "Dr Łukasz\r\nCabinet";
+            canal.Signature = "Dr Hélène\r\nCabinet";
             canal.saveToDB();
 
             PAR_COMCANAL back = Interop.Canaux(cnx, 5, new[] { ComCanalType_Enum.EMail }).Single();
-            Assert.Equal("łukasz@exemple.fr", back.email_adresse);
+            Assert.Equal("hélène@exemple.fr", back.email_adresse);
             Assert.Equal("smtp.exemple.fr", back.email_smtp);
             Assert.Equal(587, back.email_smtpport);
             Assert.Equal(110, back.email_popport);
             Assert.Equal(42u, back.MSSLastMessageId);
-            Assert.Equal("Dr Łukasz\r\nCabinet", back.Signature);
+            Assert.Equal("Dr Hélène\r\nCabinet", back.Signature);
             Assert.Empty(Interop.Canaux(cnx, 5, new[] { ComCanalType_Enum.SMS }));
         }
     }

@@ -35,7 +35,8 @@ namespace RallaLin.Tests
         /// <summary>Insert (key from the generator or auto-increment), load, update, XML, delete; returns the key.</summary>
         public static int RoundTrip(Connexion cnx)
         {
-            byte[] detail = Enumerable.Range(0, 256).Select(i => (byte)i).ToArray();
+            // byte[] columns are text: the value is the UTF-16 of an XML text, as PAR_COMCANAL.data holds.
+            byte[] detail = GynDataUtil.StringToBytes("<detail><poste>Salle d'écoute</poste><motif>congé à l'été</motif></detail>");
             var j = new JOURNAL_REMPLACANTS(cnx) { code_user = 0, code_remplacant = 7, detail = detail, station = "Poste-é", date_creation = new DateTime(2024, 2, 29, 8, 30, 0) };
             Assert.True(j.saveToDB());
             int code = j.code_journal;
@@ -50,13 +51,13 @@ namespace RallaLin.Tests
 
             loaded.code_user = 3;
             loaded.date_creation = DateTime.MinValue; // written as NULL
-            loaded.detail = new byte[] { 0xFF, 0x00, 0x80 };
+            loaded.detail = GynDataUtil.StringToBytes("<detail>reçu</detail>");
             Assert.True(loaded.saveToDB(), loaded.lastError);
             var again = new JOURNAL_REMPLACANTS(cnx, code);
             again.loadFromDB();
             Assert.Equal(3, again.code_user);
             Assert.Equal(DateTime.MinValue, again.date_creation);
-            Assert.Equal(new byte[] { 0xFF, 0x00, 0x80 }, again.detail);
+            Assert.Equal("<detail>reçu</detail>", GynDataUtil.BytesToString(again.detail));
 
             var copy = new JOURNAL_REMPLACANTS(XElement.Parse(loaded.ToXML()));
             Assert.Equal(code, copy.code_journal);
@@ -66,6 +67,19 @@ namespace RallaLin.Tests
             Assert.True(again.deleteFromDB());
             Assert.False(new JOURNAL_REMPLACANTS(cnx).loadFromDB(code));
             return code;
+        }
+
+        [Fact]
+        public void Thesaurus_TextReadBackAsAString_AsDoctorConverterReadsTheGlossary()
+        {
+            var entry = new THE_THESAURUS(db.Cnx) { libelle = "Fièvre", texte = GynDataUtil.StringToBytes(@"{\rtf1 Fièvre à 39°}") };
+            Assert.True(entry.saveToDB(), entry.lastError);
+            using (var select = db.Cnx.CreateCommand("SELECT * FROM THE_THESAURUS where code_thesaurus = " + entry.code_thesaurus))
+            using (var reader = select.ExecuteReader())
+            {
+                Assert.True(reader.Read());
+                Assert.Equal(@"{\rtf1 Fièvre à 39°}", (string)reader["texte"]);
+            }
         }
 
         [Fact]

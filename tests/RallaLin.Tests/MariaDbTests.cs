@@ -22,6 +22,13 @@ namespace RallaLin.Tests
             raccourci.BeginEdit();
             raccourci.saveToDB(null);
             Assert.True(raccourci.code_raccourci > 0); // its own insert reads the generated key
+
+            // The password column compares case-sensitively, as on Firebird.
+            var med = new GLB_MEDECIN(cnx) { nom = "Casse", prenom = Guid.NewGuid().ToString("N"), code_groupe = 1, mot_passe_medecin = "s3cret" };
+            Assert.True(med.saveToDB(), med.lastError);
+            Assert.Equal(med.code_medecin, RallaLin.query.Medecin.medecinLogin(cnx, "Casse", med.prenom, "s3cret").code_medecin);
+            Assert.Null(RallaLin.query.Medecin.medecinLogin(cnx, "Casse", med.prenom, "S3CRET"));
+            med.deleteFromDB(null);
             cnx.Close();
         }
     }

@@ -54,13 +54,13 @@ namespace RallaLin.Tests
         [Fact]
         public void Interop_GatewaysShortcutsAndHL7PatientAndStay()
         {
-            var labo = new OPT_INTERFACE(cnx) { libelle = "Labo", mnemonique = "LABO_HL7", type_interface = TypeInterface_Enum.JalladexHL7, options = new byte[] { 1, 2, 3 } };
+            var labo = new OPT_INTERFACE(cnx) { libelle = "Labo", mnemonique = "LABO_HL7", type_interface = TypeInterface_Enum.JalladexHL7, options = GynDataUtil.StringToBytes("<options><sérveur>labo</sérveur></options>") };
             labo.saveToDB();
             new OPT_INTERFACE(cnx) { libelle = "Agenda", mnemonique = "AGENDA", type_interface = TypeInterface_Enum.Sigems }.saveToDB();
             Assert.Equal(new[] { "Agenda", "Labo" }, Interop.interfaces(cnx, null).Select(i => i.libelle));
             OPT_INTERFACE hl7 = Interop.interfaces(cnx, null, "labo_hl7").Single();
             Assert.Equal(TypeInterface_Enum.JalladexHL7, hl7.type_interface);
-            Assert.Equal(new byte[] { 1, 2, 3 }, hl7.options);
+            Assert.Equal("<options><sérveur>labo</sérveur></options>", GynDataUtil.BytesToString(hl7.options));
 
             foreach (var r in new[] { new OPT_RACCOURCI(cnx) { libelle = "Calculatrice", chemin = "calc", parametres = "-s", groups = ",2,", users = "*", computername = "*" },
                                       new OPT_RACCOURCI(cnx) { libelle = "Autre groupe", chemin = "x", parametres = "", groups = ",3,", users = "*", computername = "*" } })

@@ -467,7 +467,8 @@ namespace RallaLin.database
                                 info.SetValue(this, reader.GetValue(fields[info.Name]), null);
                             }
                             // Binary properties accept either a binary column or a string column,
-                            // the latter converted by GynDataUtil.StringToBytes.
+                            // the latter converted by GynDataUtil.StringToBytes, matching the
+                            // BytesToString used when saving.
                             if (reader.GetFieldType(fields[info.Name]) == typeof(string) ||
                                 reader.GetFieldType(fields[info.Name]) == typeof(string))
                             {
@@ -647,7 +648,7 @@ namespace RallaLin.database
                         else if (info.PropertyType == typeof(byte[]))
                         {
                             strRqt += string.Format("{0}=@{0}, ", info.Name);
-                            cmd.Parameters.Add(cnx.CreateParameter(info.Name, info.GetValue(this, null)));
+                            cmd.Parameters.Add(cnx.CreateParameter(info.Name, GynDataUtil.BytesToString(info.GetValue(this, null) as byte[])));
                         }
                         else
                         {
@@ -801,7 +802,7 @@ namespace RallaLin.database
                             else if (info.PropertyType == typeof(byte[]))
                             {
                                 strValues += string.Format("@{0}, ", info.Name);
-                                cmd.Parameters.Add(cnx.CreateParameter(info.Name, info.GetValue(this, null)));
+                                cmd.Parameters.Add(cnx.CreateParameter(info.Name, GynDataUtil.BytesToString(info.GetValue(this, null) as byte[])));
                             }
                             else
                             {
@@ -959,7 +960,7 @@ namespace RallaLin.database
                         }
                         else if (info.PropertyType == typeof(byte[]))
                         {
-                            command.Parameters["@" + info.Name].Value = info.GetValue(this, null);
+                            command.Parameters["@" + info.Name].Value = GynDataUtil.BytesToString(info.GetValue(this, null) as byte[]);
                         }
                         else
                         {
@@ -1098,7 +1099,7 @@ namespace RallaLin.database
                         }
                         else if (info.PropertyType == typeof(byte[]))
                         {
-                            command.Parameters[iParam].Value = info.GetValue(this, null);
+                            command.Parameters[iParam].Value = GynDataUtil.BytesToString(info.GetValue(this, null) as byte[]);
                         }
                         else
                         {

@@ -726,10 +726,10 @@ namespace RallaLin.query
                     {
                         // Templates are split by their donnees field. When LAP is true, only those
                         // whose data starts with "<" are kept; when it is false, only the others.
-                        var ligne = new ORD_LIGNE_TYPE(cnx, reader, tableDef);
-                        if (LAP == GynDataUtil.BytesToString(ligne.donnees).StartsWith("<"))
+                        if ((!LAP && !reader["donnees"].ToString().StartsWith("<")) || 
+                            (LAP && reader["donnees"].ToString().StartsWith("<")))
                         {
-                            result.Add(ligne);
+                            result.Add(new ORD_LIGNE_TYPE(cnx, reader, tableDef));
                         }
                     }
                     reader.Close();
