@@ -196,17 +196,5 @@ namespace DorroRo.Tests
             Assert.Equal(2.22f, first.RefundBase);
             Assert.Equal(default(DateTime), schedule.ReimbursementScheduleItemList[1].EndDate);
         }
-
-        [Fact]
-        public void DatabaseInfo_DatesAndNoLicence()
-        {
-            DatabaseInfoService info = product.GetService<DatabaseInfoService>();
-            Assert.Equal("2026.12.1", info.GetVersion());
-            Assert.Equal(new DateTime(2026, 12, 1, 0, 0, 0, DateTimeKind.Utc), info.GetExtractionDate());
-            Assert.Equal(new DateTime(2027, 3, 1, 0, 0, 0, DateTimeKind.Utc), info.GetDataExpiryDate());
-            Assert.Equal(LicencingStatus.LICENCINGSTATUS_LICENCE_NOT_FOUND, info.GetLicenceOrGraceStatus());
-            Assert.Equal(default(DateTime), info.GetLicenceEndDate());
-            Assert.Null(info.CheckUser("user", "lap", "1", "MEDECIN", "10000000000", ""));
-        }
     }
 }

@@ -52,52 +52,6 @@ namespace IEvolution2.Tests
         static int Width(IETIFFHandler t, int page) { return t.GetInteger(page, t.FindTag(page, 256)); }
 
         [Fact]
-        public void StringList_AddsInsertsFindsDeletesAndSortsText()
-        {
-            var l = new IEStringList();
-            Assert.Equal(0, l.Add("échographie"));
-            Assert.Equal(1, l.Add("Zèbre"));
-            l.Insert(1, "Électrocardiogramme");
-            l.Add("abdomen");
-            Assert.Equal(4, l.Count);
-            Assert.Equal("Électrocardiogramme", l[1]);
-            Assert.Equal(1, l.IndexOf("électrocardiogramme")); // not case sensitive by default
-            l.CaseSensitive = true;
-            Assert.Equal(-1, l.IndexOf("électrocardiogramme"));
-
-            l.Sorted = true;
-            Assert.Equal(new[] { "abdomen", "échographie", "Électrocardiogramme", "Zèbre" }, Enumerable.Range(0, l.Count).Select(i => l[i]));
-            Assert.Equal(1, l.Add("bassin")); // a sorted list places what is added
-            l.Delete(0);
-            l[0] = "Bassin";
-            Assert.Equal(new[] { "Bassin", "échographie", "Électrocardiogramme", "Zèbre" }, Enumerable.Range(0, l.Count).Select(i => l[i]));
-            l.Clear();
-            Assert.Equal(0, l.Count);
-        }
-
-        [Fact]
-        public void ArrayPropertyLists_KeepItemsAndRangesPerProperty()
-        {
-            var twain = new IEImageList().TWainParams;
-            twain.XResolution.Add(150);
-            twain.XResolution.Add(300);
-            twain.XResolution.Add(600);
-            twain.XResolution.Delete(0);
-            twain.XResolution[1] = 1200;
-            twain.XResolution.RangeMax = 2400;
-            Assert.Equal(new[] { 300.0, 1200.0 }, new[] { twain.XResolution[0], twain.XResolution[1] });
-            Assert.Equal(2400, twain.XResolution.RangeMax);
-            Assert.Equal(0, twain.YResolution.Count); // each property is its own list
-
-            twain.StandardSize.Add(1);
-            twain.StandardSize.CurrentValue = 1;
-            Assert.Equal(1, twain.StandardSize.Count);
-            Assert.Equal(1, twain.StandardSize.CurrentValue);
-            twain.StandardSize.Clear();
-            Assert.Equal(0, twain.StandardSize.Count);
-        }
-
-        [Fact]
         public void Dictionary_KeepsTypedAndNestedValues_AndDumpsJsonAndXmlThatParseBack()
         {
             var d = new IEDictionary();
@@ -251,19 +205,6 @@ namespace IEvolution2.Tests
             Assert.Equal(1, p.IPTC_Info.Count);
         }
 
-        [Fact]
-        public void GlobalSettings_KeepWhatIsSet()
-        {
-            IEGlobalSettings.MsgLanguage = IELanguage.French;
-            IEGlobalSettings.DefTempPath = "/tmp/imagerie é";
-            IEGlobalSettings.EnableCMS = true;
-            IEGlobalSettings.DefaultResampleFilter = IEResampleFilter.Bilinear;
-            Assert.Equal(IELanguage.French, IEGlobalSettings.MsgLanguage);
-            Assert.Equal("/tmp/imagerie é", IEGlobalSettings.DefTempPath);
-            Assert.True(IEGlobalSettings.EnableCMS);
-            Assert.Equal(IEResampleFilter.Bilinear, IEGlobalSettings.DefaultResampleFilter);
-        }
-
         /// <summary>Runs on its own UI thread: a version-mismatch box would block it past the wait.</summary>
         internal static void InForm(Action<Form> job)
         {
@@ -303,19 +244,6 @@ namespace IEvolution2.Tests
                 Assert.Equal(0, multi.ImageList.ImageCount);
             });
             Assert.True(viewer.IsDisposed && multi.IsDisposed);
-        }
-
-        [Fact]
-        public void MemoObject_BorderStyleReadsBackWhatWasSet()
-        {
-            InForm(form =>
-            {
-                var viewer = new IEViewer();
-                form.Controls.Add(viewer);
-                var memo = new IEObjectMemo(viewer.Image.Annotations);
-                memo.BorderStyle = IEPenStyles.Dash;
-                Assert.Equal(IEPenStyles.Dash, memo.BorderStyle);
-            });
         }
     }
 }

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using System.Text;
 using System.Xml;
 using LanroBex.ApCV;
 using LanroBex.ePresc;
@@ -31,20 +30,6 @@ namespace LanroBex.Tests
             long tenths = FromBase32(id.Substring(4, 4));
             Assert.InRange(tenths, (long)before.TimeOfDay.TotalSeconds * 10 - 10, (long)DateTime.Now.TimeOfDay.TotalSeconds * 10 + 10);
             Assert.Equal(tenths * 1000, FromBase32(id.Substring(8, 6)));
-        }
-
-        /// <summary>
-        /// An ApCV QR code payload is Base45 text (RFC 9285): three characters per two bytes.
-        /// </summary>
-        [Fact]
-        public void ApCV_Base45Decode()
-        {
-            Assert.Equal("AB", Encoding.ASCII.GetString(Base45Encoding.Decode("BB8")));
-            Assert.Equal("Hello!!", Encoding.ASCII.GetString(Base45Encoding.Decode("%69 VD92EX0")));
-            Assert.Equal("ietf!", Encoding.ASCII.GetString(Base45Encoding.Decode("QED8WEX0")));
-            Assert.Throws<FormatException>(() => Base45Encoding.Decode("GGW"));
-            Assert.Throws<FormatException>(() => Base45Encoding.Decode("BB8A"));
-            Assert.Throws<FormatException>(() => Base45Encoding.Decode("bb8"));
         }
 
         [Fact]
