@@ -118,6 +118,30 @@ namespace IEvolution2.Tests
         }
 
         [Fact]
+        public void ImageList_LoadsFromFiles_RestoresASnapshot_AndSavesItsParams()
+        {
+            Picture("a.png", 30, 20, Color.Red, ImageFormat.Png);
+            Picture("b.png", 16, 12, Color.Blue, ImageFormat.Png);
+            Picture("c.jpg", 24, 18, Color.Lime, ImageFormat.Jpeg); // not named by the pattern
+            var list = new IEImageList();
+            list.LoadFromFiles(Path.Combine(dir, "*.png"));
+            Assert.Equal(new[] { new[] { 30, 20 }, new[] { 16, 12 } }, Sizes(list));
+            list.GetIOParams(1).JPEG_Quality = 33;
+
+            string snapshot = Path.Combine(dir, "list.snapshot");
+            list.SaveSnapshot(snapshot, true, false, true);
+            var restored = new IEImageList();
+            Assert.True(restored.LoadSnapshot(snapshot));
+            Assert.Equal(Sizes(list), Sizes(restored));
+            Assert.Equal(33, restored.GetIOParams(1).JPEG_Quality);
+
+            string saved = Path.Combine(dir, "params.txt");
+            list.GetIOParams(1).Save(saved);
+            restored.GetIOParams(0).Load(saved);
+            Assert.Equal(new object[] { 33, list.GetIOParams(1).FileName }, new object[] { restored.GetIOParams(0).JPEG_Quality, restored.GetIOParams(0).FileName });
+        }
+
+        [Fact]
         public void Gallery_SelectsImages_RaisesItsEvents_AndAsksForImagesByID()
         {
             InForm(form =>

@@ -1,5 +1,6 @@
 /* Stand-in for iecore.dll (native imaging engine of IEvolution2): text conversion, the property
- * store the plain entry points keep their values in, engine memory, version, managed streams. */
+ * store the plain entry points keep their values in (and a handle's values as text), engine memory,
+ * version, managed streams. */
 #include "iecore.h"
 #include <stdlib.h>
 #include <string.h>
@@ -64,7 +65,7 @@ typedef struct prop {
     const char *k;
     uint64_t h;
     int64_t a, b;
-    int kind;
+    int kind, sub; /* sub: a sub-object handle (ie_subh) */
     int64_t i;
     double d;
     void *p;
@@ -221,9 +222,68 @@ uint64_t ie_subh(const char *k, uint64_t h, int64_t a, int64_t b)
     pthread_mutex_lock(&lock);
     prop *p = find(k, h, a, b, 1);
     if (p->kind != P_INT || !p->i) { p->kind = P_INT; p->i = (int64_t)ie_newh(); }
+    p->sub = 1;
     uint64_t r = (uint64_t)p->i;
     pthread_mutex_unlock(&lock);
     return r;
+}
+
+/* The values kept for handle h (not its sub-objects nor callbacks) as text: "IEPARAMS1 <count>\n", then
+ * "<kind> <key> <a> <b> <value>\n" each: i an integer, d a double, s (UTF-8 text) and b (bytes) as
+ * "<length> <bytes>". */
+void ie_props_write(uint64_t h, ie_buf *o)
+{
+    static const char kinds[] = " idsb";
+    ie_buf body = { NULL, 0, 0 };
+    char t[400];
+    int n = 0;
+    pthread_mutex_lock(&lock);
+    for (int k = 0; k < NBUCKET; k++)
+        for (prop *p = bucket[k]; p; p = p->next) {
+            if (p->h != h || p->sub || p->kind == P_PTR || !p->kind) continue;
+            char *s = p->kind == P_STR ? ie_u8(p->p) : NULL;
+            int m = snprintf(t, sizeof t, "%c %s %lld %lld ", kinds[p->kind], p->k, (long long)p->a, (long long)p->b);
+            m += p->kind == P_INT ? snprintf(t + m, sizeof t - m, "%lld\n", (long long)p->i) :
+                 p->kind == P_DBL ? snprintf(t + m, sizeof t - m, "%.17g\n", p->d) :
+                 snprintf(t + m, sizeof t - m, "%zu ", s ? strlen(s) : p->n);
+            ie_buf_add(&body, t, (size_t)m);
+            if (p->kind == P_STR || p->kind == P_BLOB) { ie_buf_add(&body, s ? s : p->p, s ? strlen(s) : p->n); ie_buf_add(&body, "\n", 1); }
+            free(s);
+            n++;
+        }
+    pthread_mutex_unlock(&lock);
+    ie_buf_add(o, t, (size_t)snprintf(t, sizeof t, "IEPARAMS1 %d\n", n));
+    ie_buf_add(o, body.p, body.n);
+    free(body.p);
+}
+
+/* Reads what ie_props_write wrote, at *p (the data ends at end, followed by a NUL), into handle h;
+ * returns 0 on anything else. */
+int ie_props_read(uint64_t h, const char **p, const char *end)
+{
+    int n, used;
+    if (sscanf(*p, "IEPARAMS1 %d\n%n", &n, &used) != 1) return 0;
+    *p += used;
+    for (int j = 0; j < n; j++) {
+        char kind, k[256];
+        long long a, b, i;
+        double d;
+        size_t len;
+        if (sscanf(*p, "%c %255s %lld %lld %n", &kind, k, &a, &b, &used) != 4) return 0;
+        *p += used;
+        if (kind == 'i' && sscanf(*p, "%lld\n%n", &i, &used) == 1) ie_seti(k, h, a, b, i);
+        else if (kind == 'd' && sscanf(*p, "%lf\n%n", &d, &used) == 1) ie_setd(k, h, a, b, d);
+        else if ((kind == 's' || kind == 'b') && sscanf(*p, "%zu%n", &len, &used) == 1 && len + 2 <= (size_t)(end - *p - used)) {
+            char *v = malloc(len + 1);
+            memcpy(v, *p + used + 1, len);
+            v[len] = 0;
+            if (kind == 's') ie_sets8(k, h, a, b, v); else ie_setblob(k, h, a, b, v, len);
+            free(v);
+            used += (int)len + 2;
+        } else return 0;
+        *p += used;
+    }
+    return 1;
 }
 
 /* ---- engine memory and version ---- */

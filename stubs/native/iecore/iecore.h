@@ -52,6 +52,10 @@ int ie_file_read_all(const ie_wchar *name, ie_buf *out);
 int ie_file_write(const ie_wchar *name, const void *p, size_t n);
 void ie_buf_add(ie_buf *b, const void *p, size_t n);
 
+/* A handle's kept values as text ("IEPARAMS1 ..."), and read back into a handle (0: not such text). */
+void ie_props_write(uint64_t h, ie_buf *o);
+int ie_props_read(uint64_t h, const char **p, const char *end);
+
 /* TIFF over memory (tiff.c). */
 typedef struct { ie_buf b; uint64_t pos; } ie_mem;
 struct tiff *ie_tiff_open(ie_mem *m, const char *mode);

@@ -1,8 +1,8 @@
 /* Stand-in for iecore.dll (native imaging engine of IEvolution2): the image side. The image list
  * (multi-image container of IEMulti and IEImageList): its images with their pixels (codec.c) and a
- * parameters object each, loaded from and saved to files and streams; the gallery's selection, grid
- * and events (raised through the callbacks the controls register). The parameters a file fills
- * when loaded (libtiff, libpng, libjpeg read the headers). The vectorial objects of a view.
+ * parameters object each, loaded from and saved to files, streams and snapshots; the gallery's
+ * selection, grid and events (raised through the callbacks the controls register). The parameters a
+ * file fills when loaded (libtiff, libpng, libjpeg read the headers). The vectorial objects of a view.
  * Nothing is drawn: the controls' windows stay as WinForms paints them. */
 #define _GNU_SOURCE
 #include "iecore.h"
@@ -12,6 +12,7 @@
 #include <setjmp.h>
 #include <dirent.h>
 #include <fnmatch.h>
+#include <glob.h>
 #include <tiffio.h>
 #include <png.h>
 #include <jpeglib.h>
@@ -158,18 +159,43 @@ int ie_params_load(uint64_t params, const uint8_t *p, size_t n, const ie_wchar *
     return f;
 }
 
+/* IOParams.Load: the parameters IOParams.Save wrote (core.c's "IEPARAMS1" text), or those of an image file. */
+static void params_read(uint64_t params, ie_buf *b, const ie_wchar *name)
+{
+    if (b->n < 9 || memcmp(b->p, "IEPARAMS1", 9)) { ie_params_load(params, b->p, b->n, name, 0); return; }
+    ie_buf_add(b, "", 1);
+    const char *p = (const char *)b->p;
+    ie_props_read(params, &p, p + b->n - 1);
+}
+
 IEAPI void TIOParamsValsLoadFromFile(uint64_t params, const ie_wchar *name)
 {
     ie_buf b;
-    if (ie_file_read_all(name, &b)) ie_params_load(params, b.p, b.n, name, 0);
+    if (ie_file_read_all(name, &b)) params_read(params, &b, name);
     free(b.p);
 }
 
 IEAPI void TIOParamsValsLoadFromStream(uint64_t params, uint64_t stream)
 {
     ie_buf b;
-    if (ie_stream_read_all(stream, &b)) ie_params_load(params, b.p, b.n, NULL, 0);
+    if (ie_stream_read_all(stream, &b)) params_read(params, &b, NULL);
     free(b.p);
+}
+
+IEAPI void TIOParamsValsSaveToFile(uint64_t params, const ie_wchar *name)
+{
+    ie_buf o = { NULL, 0, 0 };
+    ie_props_write(params, &o);
+    ie_file_write(name, o.p, o.n);
+    free(o.p);
+}
+
+IEAPI void TIOParamsValsSaveToStream(uint64_t params, uint64_t stream)
+{
+    ie_buf o = { NULL, 0, 0 };
+    ie_props_write(params, &o);
+    ie_stream_write(stream, o.p, o.n);
+    free(o.p);
 }
 
 /* ---- image list ---- */
@@ -433,6 +459,46 @@ IEAPI uint64_t TImageEnMViewGetTIEBitmap(uint64_t h, int32_t i)
     return (uint64_t)(uintptr_t)M(h)->im[i].b;
 }
 
+/* LoadFromFiles: the files fileName names (a name, or a pattern with wildcards), in name order, each
+ * put as the single-file load puts one (every page); without autoDetect only the files of a known
+ * extension. They are read at once (loadWhenViewed: nothing is viewed here). */
+IEAPI void TImageEnMIOLoadFromFiles(uint64_t h, const ie_wchar *name, int32_t detect, int32_t whenViewed)
+{
+    char *pattern = ie_u8(name);
+    glob_t g;
+    if (!h) { free(pattern); return; }
+    TImageEnMultiClear(h);
+    if (!glob(pattern, 0, NULL, &g)) {
+        for (size_t i = 0; i < g.gl_pathc; i++) {
+            ie_wchar *w = ie_w(g.gl_pathv[i]);
+            ie_buf f;
+            if ((detect || ie_ext_format(w) != F_UNKNOWN) && ie_file_read_all(w, &f)) {
+                put_file(h, M(h)->n, &f, w, -1, 0);
+                free(f.p);
+            }
+            progress(h, (int)((i + 1) * 100 / g.gl_pathc));
+            free(w);
+        }
+        globfree(&g);
+    }
+    free(pattern);
+    finish(h);
+}
+
+/* ReloadImage: image i read again from its page of the file it came from; it keeps its place. */
+IEAPI void TImageEnMultiReloadImage(uint64_t h, int32_t i)
+{
+    ie_buf f;
+    if (!OK(M(h), i) || !M(h)->im[i].name || !ie_file_read_all(M(h)->im[i].name, &f)) return;
+    if (put_file(h, i + 1, &f, M(h)->im[i].name, (int)ie_geti("tioparamsvalsvalinteger", M(h)->im[i].params, I_INDEX, 0), 0)) {
+        image *im = &M(h)->im[i], *again = im + 1, t = *im;
+        im->b = again->b; im->params = again->params; im->delay = again->delay;
+        again->b = t.b; again->params = t.params;
+        TImageEnMultiDeleteImage(h, i + 1);
+    }
+    free(f.p);
+}
+
 /* ---- saving ---- */
 static int encode(uint64_t h, int format, int selected, int only, ie_buf *out)
 {
@@ -469,6 +535,65 @@ IEAPI void TImageEnMViewMIOSaveToFileTIFF(uint64_t h, const ie_wchar *name, int3
 IEAPI void TImageEnMViewMIOSaveToStreamTIFF(uint64_t h, uint64_t stream) { save_stream(h, stream, F_TIFF); }
 IEAPI void TImageEnMViewMIOSaveToStreamGif(uint64_t h, uint64_t stream) { save_stream(h, stream, F_GIF); }
 IEAPI void TImageEnMViewGetImageToFile(uint64_t h, int32_t i, const ie_wchar *name) { if (OK(M(h), i)) save_file(h, name, ie_ext_format(name), 0, i); }
+
+/* ---- snapshot: "IESNAP1 <images> <with params>\n", then each image as "<png length> <name length>
+ * <delay>\n", its name (UTF-8), its pixels as PNG (none: length 0) and, with params, its parameters
+ * (core.c's "IEPARAMS1" text). saveCache and compressed change nothing: there is no thumbnail cache. */
+IEAPI void TImageEnMViewSaveSnapshot(uint64_t h, const ie_wchar *name, int32_t cache, int32_t compressed, int32_t with)
+{
+    ie_buf o = { NULL, 0, 0 };
+    char t[128];
+    if (!h) return;
+    ie_buf_add(&o, t, (size_t)snprintf(t, sizeof t, "IESNAP1 %d %d\n", M(h)->n, with != 0));
+    for (int i = 0; i < M(h)->n; i++) {
+        ie_bmp *b = pixels(h, i);
+        ie_buf png = { NULL, 0, 0 };
+        char *n8 = ie_u8(M(h)->im[i].name);
+        if (b) ie_encode(&b, NULL, NULL, 1, F_PNG, &png);
+        ie_buf_add(&o, t, (size_t)snprintf(t, sizeof t, "%zu %zu %.17g\n", png.n, strlen(n8), M(h)->im[i].delay));
+        ie_buf_add(&o, n8, strlen(n8));
+        ie_buf_add(&o, png.p, png.n);
+        if (with) ie_props_write(M(h)->im[i].params, &o);
+        free(png.p);
+        free(n8);
+    }
+    ie_file_write(name, o.p, o.n);
+    free(o.p);
+}
+
+/* LoadSnapshot: the list becomes the snapshot's images; 0 when the file is no snapshot. */
+IEAPI int32_t TImageEnMViewLoadSnapshot(uint64_t h, const ie_wchar *name)
+{
+    ie_buf b = { NULL, 0, 0 };
+    int n, with, used, ok = h && ie_file_read_all(name, &b);
+    ie_buf_add(&b, "", 1);
+    const char *p = (const char *)b.p, *end = p + b.n - 1;
+    ok = ok && sscanf(p, "IESNAP1 %d %d\n%n", &n, &with, &used) == 2;
+    if (ok) TImageEnMultiClear(h);
+    for (int i = 0; ok && i < n; i++) {
+        size_t png, len;
+        double delay;
+        p += used;
+        if (!(ok = sscanf(p, "%zu %zu %lf%n", &png, &len, &delay, &used) == 3 && ++used && len + png <= (size_t)(end - p - used))) break;
+        int k = TImageEnMultiAppendImage(h);
+        char *n8 = strndup(p + used, len);
+        M(h)->im[k].name = len ? ie_w(n8) : NULL;
+        M(h)->im[k].delay = delay;
+        free(n8);
+        p += used + len;
+        ie_bmp **f = NULL;
+        double *d = NULL;
+        int frames = png ? ie_decode((const uint8_t *)p, png, &f, &d) : 0;
+        if (frames) set_pixels(h, k, f[0]);
+        for (int j = 1; j < frames; j++) ie_bmp_free(f[j]);
+        free(f); free(d);
+        p += png;
+        used = 0;
+        if (with) ok = ie_props_read(M(h)->im[k].params, &p, end);
+    }
+    free(b.p);
+    return ok;
+}
 
 /* ---- a folder: one image per file (its first page), in name order ---- */
 static int by_name(const void *a, const void *b) { return strcmp(*(char *const *)a, *(char *const *)b); }
