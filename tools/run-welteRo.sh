@@ -7,8 +7,9 @@
 # an administrator (not root). Build first: dotnet build 011_RallaLin/WelteRo.csproj
 set -euo pipefail
 cd "$(dirname "$0")/.."
-ini="$(bash tools/demo-ini.sh)"
 export MONO_IOMAP=all
-run=(mono 011_RallaLin/bin/Debug/WelteRo.exe -inifile="$ini" "$@")
+run=(mono 011_RallaLin/bin/Debug/WelteRo.exe "$@")
+# The demo ini only when the user names none (the program takes the first -inifile=).
+case " $* " in *" -inifile="*) ;; *) run+=(-inifile="$(bash tools/demo-ini.sh)") ;; esac
 if [ -z "${DISPLAY:-}" ]; then run=(xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}"); fi
 exec "${run[@]}"

@@ -226,8 +226,9 @@ namespace cwRibbon
 		{
 			base.OnCreateControl();
 
-			// Reread here because Text may have been set after the constructor ran.
+			// Reread here because Text and PasswordChar may have been set after the constructor ran.
 			m_Text = base.Text;
+			m_PasswordChar = PasswordChar;
 		}
 
 		protected override void OnGotFocus(EventArgs e)

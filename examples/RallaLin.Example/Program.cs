@@ -18,7 +18,17 @@ namespace RallaLin.Example
                 Console.Error.WriteLine("usage : RallaLin.Example gynelog.ini nom prénom mot_de_passe code_patient");
                 return 2;
             }
-            Connexion cnx = GynDataUtil.ConnexionFromIniFile(args[0], out GynClient client);
+            Connexion cnx;
+            GynClient client;
+            try
+            {
+                cnx = GynDataUtil.ConnexionFromIniFile(args[0], out client);
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine(e.Message); // un ini manquant
+                return 1;
+            }
             if (cnx == null)
             {
                 Console.Error.WriteLine("Connexion impossible à la base " + client.DataBaseName);

@@ -43,6 +43,9 @@ namespace StandIns
                     catch (DecoderFallbackException) { charset = "MS_1252"; }
                     args.Add("--infilter=Text (encoded):" + charset);
                 }
+                // HTML through the writer's import filter (the web filter loses headings).
+                else if (srcExt == ".html" || srcExt == ".htm")
+                    args.Add("--infilter=HTML (StarWriter)");
                 args.AddRange(new[] { "--convert-to", target, "--outdir", outDir, Path.GetFullPath(src) });
                 Run(Environment.GetEnvironmentVariable("SOFFICE") ?? "soffice", args.ToArray());
                 string result = Path.Combine(outDir, Path.GetFileNameWithoutExtension(src) + "." + target.Split(':')[0]);
@@ -90,7 +93,8 @@ namespace StandIns
                     new[] { "-q", "-dBATCH", "-dNOPAUSE", "-dSAFER", "-sDEVICE=pdfwrite", "-sOutputFile=" + temp }
                     .Concat(options).Concat(new[] { src }).ToArray());
                 if (new FileInfo(temp).Length == 0) throw new IOException("Ghostscript n'a rien écrit pour " + src);
-                File.Copy(temp, dest, true);
+                // Written, not copied: the temp file's mode (0600) would go with it.
+                File.WriteAllBytes(dest, File.ReadAllBytes(temp));
             }
             finally
             {

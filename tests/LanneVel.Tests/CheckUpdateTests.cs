@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using RallaLin.database;
@@ -22,7 +21,6 @@ namespace LanneVel.Tests
     public class CheckUpdateTests
     {
         private static readonly string Exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LanneVel.exe");
-        private static readonly Version Current = AssemblyName.GetAssemblyName(Exe).Version;
 
         [Fact]
         public void NewerVersion_MessageToEachEligibleDoctor()
@@ -30,13 +28,13 @@ namespace LanneVel.Tests
             using (var db = new FirebirdDb())
             {
                 int[] doctors = Seed(db.Cnx, "1.0");
-                Run(db, "99.0.0", "1.0");
+                Run(db, "1.1.0", "1.0"); // the build gives the suite 1.0.0
 
                 WRK_MESSAGE msg = Messages(db.Cnx).Single();
                 Assert.Equal(doctors[0], msg.code_destinataire);
                 Assert.Equal(Medecin.Superviseur(db.Cnx).code_medecin, msg.code_emetteur);
                 Assert.Equal("Nouvelle version disponible", msg.titre);
-                Assert.Contains("Une nouvelle version de RallaLin (v 99.0.0 du 01/06/2025) est disponible", msg.texte_message);
+                Assert.Contains("Une nouvelle version de RallaLin (v 1.1.0 du 01/06/2025) est disponible", msg.texte_message);
                 Assert.Equal(DateTime.Today.ToString(), Param.Opt_Param_Medecin(db.Cnx, doctors[0], "LAST_CHECK_UPDATE").valeur_chaine);
                 Assert.Equal(30, Param.Opt_Param_Medecin(db.Cnx, doctors[0], "CHECK_UPDATE_PERIOD").valeur_num);
             }
@@ -48,7 +46,7 @@ namespace LanneVel.Tests
             using (var db = new FirebirdDb())
             {
                 Seed(db.Cnx, "1.0");
-                Run(db, Current.ToString(3), "1.0");
+                Run(db, "1.0.0", "1.0");
                 Assert.Empty(Messages(db.Cnx));
             }
         }
@@ -66,7 +64,7 @@ namespace LanneVel.Tests
                 Param.SaveParam(db.Cnx, new List<OPT_PARAM_MEDECIN>(), "LAST_CHECK_UPDATE", DateTime.Today.AddDays(-40).ToString(), null, late);
                 Param.SaveParam(db.Cnx, new List<OPT_PARAM_MEDECIN>(), "LAST_CHECK_UPDATE", DateTime.Today.AddDays(-5).ToString(), null, recent);
                 Param.SaveParam(db.Cnx, new List<OPT_PARAM_MEDECIN>(), "CHECK_UPDATE_PERIOD", 30, null, recent);
-                Run(db, Current.ToString(3), "2.0"); // a newer LAP only
+                Run(db, "1.0.0", "2.0"); // a newer LAP only
 
                 WRK_MESSAGE msg = Messages(db.Cnx).Single();
                 Assert.Equal(late, msg.code_destinataire);

@@ -31,9 +31,10 @@ namespace LanroBex.Tests
             T_AsnBeneficiaire assure = new T_AsnBeneficiaire
             {
                 amo = new T_AsnAMO { qualBenef = "0" },
-                ident = new T_AsnIdentification { prenomUsuel = "Élise-Marie", nir = "285037505612345", naissance = new T_AsnIdentificationNaissance { Item = "850312" } }
+                ident = new T_AsnIdentification { prenomUsuel = "Élise-Marie", nir = "285037505612345", naissance = new T_AsnIdentificationNaissance { Item = "21071992" } }
             };
-            Assert.Equal(DMPUtils.INSC("ELISEMARIE", "850312", "285037505612345"), DMPUtils.INSC(assure));
+            // the card's birth date is JJMMAAAA
+            Assert.Equal(DMPUtils.INSC("ELISEMARIE", "920721", "285037505612345"), DMPUtils.INSC(assure));
 
             assure.amo.qualBenef = "6";
             Assert.Equal(string.Empty, DMPUtils.INSC(assure));

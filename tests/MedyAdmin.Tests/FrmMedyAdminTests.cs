@@ -145,7 +145,7 @@ namespace MedyAdmin.Tests
                 DockPanel dock = AdminApp.Field<DockPanel>(main, "dockPanelAdmin");
                 app.WaitFor(() => main.tabs != null && main.tabs.Count == 2, "two tabs");
                 Assert.IsType<ExpComptaReglement>(main.tabs["ExpComptaReglement"]);
-                Assert.IsType<ExpComptaFacture>(app.On(dock, () => dock.ActiveDocument));
+                app.WaitFor(() => app.On(dock, () => dock.ActiveDocument is ExpComptaFacture), "the facture tab in front");
 
                 Button showHide = AdminApp.Field<Button>(main, "BtShowHide");
                 Panel left = AdminApp.Field<Panel>(main, "pnlLeft");

@@ -209,6 +209,26 @@ namespace MedyAdmin.Tests
         }
 
         [Fact]
+        public void PrescriptionSearch_ListsTheLinesFound_WithTheirPrescriptionDate()
+        {
+            var patient = new GLB_PATIENT(db.Cnx) { nom = "Garnier", prenom = "Inès" };
+            Assert.True(patient.saveToDB());
+            var ordo = new ORD_ORDONNANCE(db.Cnx) { code_patient = patient.code_patient, code_medecin = db.MartinCode, date_creation = DateTime.Today.AddDays(-3) };
+            Assert.True(ordo.saveToDB());
+            Assert.True(new ORD_LIGNE_ORDONNANCE(db.Cnx) { code_ordonnance = ordo.code_ordonnance, libelle = "DOLIPRANE 1000 mg", code_atc = "N02BE01" }.saveToDB());
+
+            using (var app = new AdminApp("-inifile=" + db.Ini))
+            {
+                var screen = Open<RallaLin.UI.ordo.LstLAPPatientFinder>(app, "ordo.patients.finder");
+                app.On(screen, () => AdminApp.Field<TextBox>(screen, "txtSearch").Text = "doliprane");
+                Click(app, screen, "btnSearch");
+                var row = app.On(screen, () => screen.list.rows.Single());
+                Assert.Equal("Garnier Inès", screen.list.fields.Single(f => f.Key == "patient").Format(row));
+                Assert.Equal(DateTime.Today.AddDays(-3).ToString("dd/MM/yyyy"), screen.list.fields.Single(f => f.Key == "date").Format(row));
+            }
+        }
+
+        [Fact]
         public void DeletingAPrescriptionTemplate_DeletesItsLines()
         {
             var type = new ORD_ORDO_TYPE(db.Cnx) { code_medecin = db.MartinCode, libelle = "Angine", genre = ORD_LigneGenre_Enum.TP_MEDIC };

@@ -13,7 +13,7 @@ namespace cwRibbon.Tests
 	// focus, comme dans une fiche hôte.
 	public class cwTextBoxTests
 	{
-		private static void OnForm(Action<cwTextBox, Button> test)
+		private static void OnForm(Action<cwTextBox, Button> test, char passwordChar = (char)0)
 		{
 			Exception failure = null;
 			var thread = new Thread(() =>
@@ -22,7 +22,7 @@ namespace cwRibbon.Tests
 				{
 					using (var form = new Form { Width = 300, Height = 120 })
 					{
-						var box = new cwTextBox { Left = 10, Top = 10, Width = 200, Caption = "Nom" };
+						var box = new cwTextBox { Left = 10, Top = 10, Width = 200, Caption = "Nom", PasswordChar = passwordChar };
 						var other = new Button { Left = 10, Top = 40, Text = "OK" };
 						form.Controls.Add(box);
 						form.Controls.Add(other);
@@ -82,6 +82,22 @@ namespace cwRibbon.Tests
 				Assert.False(box.Font.Italic);
 				Assert.Equal("Dupont", box.TextValue);
 			});
+		}
+
+		// PasswordChar posé par la fiche hôte après le constructeur : gardé après un tour de focus
+		// sur la case vide, qui l'efface le temps d'afficher la légende.
+		[Fact]
+		public void PasswordChar_SetAfterConstruction_KeptAfterTheEmptyBoxLostFocus()
+		{
+			OnForm((box, other) =>
+			{
+				Assert.Equal((char)0, box.PasswordChar);
+				Focus(box);
+				Assert.Equal('*', box.PasswordChar);
+				Type(box, "1234");
+				Focus(other);
+				Assert.Equal('*', box.PasswordChar);
+			}, '*');
 		}
 
 		[Fact]

@@ -4,9 +4,11 @@ using RallaLin;
 using RallaLin.library;
 using System;
 using System.Data.Common;
+using System.Drawing;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Xml.Serialization;
+using System.Windows.Forms;
 
 namespace RallaLin.database
 {
@@ -416,6 +418,64 @@ namespace RallaLin.database
 			base.loadFromReader(reader, fields);
 			if (code_sexe == 0) code_sexe = 2;
 			return true;
+		}
+
+		/// <summary>
+		/// Appends a summary of the patient at the current caret of the box: the name in bold, the
+		/// sex, the birth line in gray, the address, then the other reference. Each SelectedText
+		/// assignment inserts at the caret and moves it forward, so the order of the statements is
+		/// the order of the output.
+		/// </summary>
+		public void toRTF(RichTextBox rtfBox) {
+			// nom prenom né nom_naissance le date_naissance age
+			// ref_patient
+			const float entete = 20;
+
+			// The font is set before the text is inserted so that the new text takes the 20 pt
+			// bold heading style; setting it afterwards would not restyle text that is already
+			// there.
+			rtfBox.SelectionFont = new System.Drawing.Font(rtfBox.SelectionFont.Name, entete, FontStyle.Bold);
+			rtfBox.SelectedText = nom + " " + prenom;
+
+			// Any code other than 1 prints as feminine, including the value 2 set at load.
+			rtfBox.SelectedText = code_sexe == 1 ? " (sexe masculin)" : " (sexe féminin)";
+			rtfBox.SelectedText = "\r\n";
+
+			rtfBox.SelectionFont = new System.Drawing.Font(rtfBox.SelectionFont.Name, 10, FontStyle.Regular);
+
+			rtfBox.SelectionColor = System.Drawing.Color.Gray;
+			// The ternary binds first, so Trim applies only to the feminine branch; with an empty
+			// birth name this prints "née" without a trailing space.
+			rtfBox.SelectedText = code_sexe == 1 ? "né" : ("née " + nom_naissance).Trim();
+			// The date is formatted explicitly so the output does not depend on the culture;
+			// ageEnTexte gives months up to three years, years beyond.
+			rtfBox.SelectedText = " le " + date_naissance.ToString("dd/MM/yyyy") + " (" + ageEnTexte + ")\r\n";
+			// Resets the color so that the address lines are not gray.
+			rtfBox.SelectionColor = System.Drawing.Color.Black;
+
+			rtfBox.SelectionColor = System.Drawing.Color.Black;
+			rtfBox.SelectionFont = new System.Drawing.Font(rtfBox.SelectionFont.Name, 10, FontStyle.Regular);
+			// The whole address block is skipped when all three parts are empty. Each part must be
+			// non-null, otherwise Length throws.
+			if ((adresse + code_postal + ville).Length > 0)
+			{
+				if (adresse.Length > 0)
+					rtfBox.SelectedText = adresse + "\r\n";
+
+				// The postal code is followed by a space rather than a line break, so it shares a
+				// line with the city; if the city is empty the line ends without a break.
+				if (code_postal.Length > 0)
+					rtfBox.SelectedText = code_postal + " ";
+
+				if (ville.Length > 0)
+					rtfBox.SelectedText = ville + "\r\n";
+			}
+
+			// numero_dossier must be non-null here; an empty value prints no reference line.
+			if (numero_dossier.Length > 0)
+			{
+				rtfBox.SelectedText = "*** autre référence " + numero_dossier + " ***\r\n";
+			}
 		}
 	}
 }

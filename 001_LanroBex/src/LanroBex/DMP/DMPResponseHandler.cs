@@ -19,11 +19,12 @@ namespace LanroBex.DMP {
                 return string.Empty;
             }
             string prenomNaissance = beneficiaire.ident.prenomUsuel;
-            //date toujours YYMMDD, si l en a 8
+            //date de la carte JJMMAAAA (ou JJMMAA), passee a INSC en AAMMJJ
             string dateNaissance = beneficiaire.ident.naissance.Item;
             DateTime tmpDate;
             if (!DateTime.TryParse(dateNaissance, out tmpDate)) {
-                dateNaissance = beneficiaire.ident.naissance.Item;
+                if (dateNaissance.Length == 8 || dateNaissance.Length == 6)
+                    dateNaissance = dateNaissance.Substring(dateNaissance.Length - 2) + dateNaissance.Substring(2, 2) + dateNaissance.Substring(0, 2);
             } else {
                 dateNaissance = tmpDate.ToString("yyMMdd");
             }

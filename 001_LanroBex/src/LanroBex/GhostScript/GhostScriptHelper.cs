@@ -180,8 +180,8 @@ namespace LanroBex.GhostScript
             lastError = string.Empty;
 
             dllFileName = gsPath;
-            // For example, "C:\gs\bin\gsdll32.dll" becomes "C:\gs\iccprofiles\". A path not ending
-            // in bin\gsdll32.dll is left unchanged.
+            // The ICC profile folder is icPath, used as it is; an icPath given as the Ghostscript
+            // DLL, "C:\gs\bin\gsdll32.dll", becomes that installation's "C:\gs\iccprofiles\".
             icFolder = icPath.Replace(@"bin\gsdll32.dll", @"iccprofiles\");
 
             // Constructor arguments are copied first, so they come before anything ToPDFA1,

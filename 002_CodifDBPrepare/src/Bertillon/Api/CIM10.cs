@@ -57,18 +57,17 @@ namespace Bertillon.Api
                             if (criterias.CodeDiag != null)
                             {
                                 // Length is one more than the given code without its trailing joker,
-                                // so "A01%" limits results to 4-character codes. This query uses the
-                                // main connection, not cnx.
-                                rows = DataEntityUtils.LoadTable<cim10_diag>(Where.Like("CodeDiag", $"{criterias.CodeDiag}"), Where.Compare("length(CodeDiag)", "=", criterias.CodeDiag.TrimEnd('%').Length + 1), AppClient.MainCnx);
+                                // so "A01%" limits results to 4-character codes.
+                                rows = DataEntityUtils.LoadTable<cim10_diag>(Where.Like("CodeDiag", $"{criterias.CodeDiag}"), Where.Compare("length(CodeDiag)", "=", criterias.CodeDiag.TrimEnd('%').Length + 1), cnx);
                             }
                             if (criterias.Value1 != null && criterias.Value2 != null)
                             {
                                 // The bounds are inclusive string comparisons, and only
                                 // 3-character codes are returned. Both values must be set.
-                                var command = AppClient.MainCnx.DBCreateCommand("select * from cim10_diag where CodeDiag between @value1 and @value2 and length(CodeDiag) = 3");
-                                command.Connection = AppClient.MainCnx.DBClient;
-                                command.Parameters.Add(AppClient.MainCnx.DBCreateParameter("value1", criterias.Value1));
-                                command.Parameters.Add(AppClient.MainCnx.DBCreateParameter("value2", criterias.Value2));
+                                var command = cnx.DBCreateCommand("select * from cim10_diag where CodeDiag between @value1 and @value2 and length(CodeDiag) = 3");
+                                command.Connection = cnx.DBClient;
+                                command.Parameters.Add(cnx.DBCreateParameter("value1", criterias.Value1));
+                                command.Parameters.Add(cnx.DBCreateParameter("value2", criterias.Value2));
                                 rows = DataEntityUtils.LoadRecordSet<cim10_diag>(command);
                             }
                             break;

@@ -74,10 +74,8 @@ namespace Bertillon.Api
                             List<CCAM_ACTES> rows = new List<CCAM_ACTES>();
                             if (criterias.Path != null && criterias.Path.Count > 0)
                             {
-                                // This query runs on the main connection even when a different cnx
-                                // was passed in.
-                                var command = AppClient.MainCnx.DBCreateCommand("select * from ccam_actes where 1=1");
-                                command.Connection = AppClient.MainCnx.DBClient;
+                                var command = cnx.DBCreateCommand("select * from ccam_actes where 1=1");
+                                command.Connection = cnx.DBClient;
                                 StringBuilder whereClause = new StringBuilder();
                                 var i = 0;
                                 // Each Path entry fixes one level. For example, Path [3, 12] gives

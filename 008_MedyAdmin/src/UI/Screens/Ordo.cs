@@ -139,7 +139,7 @@ namespace RallaLin.UI.ordo
             {
                 Dictionary<string, int> fields = GynDataUtil.fieldsList(reader);
                 while (reader.Read())
-                    found.Add(new Found { ligne = new ORD_LIGNE_ORDONNANCE(cnx, reader, fields), code_patient = reader.GetInt32(fields["code_patient"]), patient = reader["nom"] + " " + reader["prenom"] });
+                    found.Add(new Found { ligne = new ORD_LIGNE_ORDONNANCE(cnx, reader, fields) { date_creation = reader.GetDateTime(fields["date_creation"]) }, code_patient = reader.GetInt32(fields["code_patient"]), patient = reader["nom"] + " " + reader["prenom"] });
             }
             return found;
         }
