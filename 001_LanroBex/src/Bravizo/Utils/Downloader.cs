@@ -42,10 +42,13 @@ namespace Bravizo.Utils
 			}
 
 			int nbErrors = 0;
+			long totalBytes = (long)TotalBytesDownloaded;
+			long contentLength = (long)ContentLength;
+			bool completedWithoutLength = false;
 
 			// A ContentLength of 0 means the size is still unknown, so at least one attempt is
 			// made.
-			while ((ContentLength == 0 || TotalBytesDownloaded < ContentLength) && nbErrors < NumberOfRetry)
+			while ((contentLength == 0 || totalBytes < contentLength) && nbErrors < NumberOfRetry)
 			{
 				try
 				{
@@ -55,18 +58,19 @@ namespace Bravizo.Utils
 					IWebProxy proxy = WebRequest.DefaultWebProxy;
 					proxy.Credentials = CredentialCache.DefaultCredentials;
 					request.Proxy = proxy;
-					if (TotalBytesDownloaded > 0)
+					if (totalBytes > 0)
 					{
-						request.AddRange((int)TotalBytesDownloaded);
+						request.AddRange(totalBytes);
 					}
 
 					var response = await request.GetResponseAsync();
 
 					// A ranged response reports only the remaining bytes, so the largest length
 					// seen, normally the first full one, is kept.
-					if (response.ContentLength > ContentLength)
+					if (response.ContentLength > contentLength)
 					{
-						ContentLength = response.ContentLength;
+						contentLength = response.ContentLength;
+						ContentLength = contentLength;
 					}
 
 					LastPercent = 0;
@@ -80,7 +84,8 @@ namespace Bravizo.Utils
 							int bytesReceived;
 							while ((bytesReceived = await responseStream.ReadAsync(buffer, 0, buffer.Length)) > 0)
 							{
-								TotalBytesDownloaded += bytesReceived;
+								totalBytes += bytesReceived;
+								TotalBytesDownloaded = totalBytes;
 								await localFileStream.WriteAsync(buffer, 0, bytesReceived);
 								
 								// Any received chunk resets the count, so NumberOfRetry limits
@@ -104,13 +109,18 @@ namespace Bravizo.Utils
 					{
 						DownloadProgressChanged(this, 100);
 					}
+					if (contentLength <= 0)
+					{
+						completedWithoutLength = true;
+						break;
+					}
 				}
 				catch (Exception ex)
 				{
 					this.NumberOfInterruptions++;
 					if (DownloadFileInterupted != null)
 					{
-						DownloadFileInterupted(this, (int)TotalBytesDownloaded);
+						DownloadFileInterupted(this, totalBytes);
 					}
 
 					await Task.Delay(1000);
@@ -124,9 +134,9 @@ namespace Bravizo.Utils
 					}
 				}
 			}
-			// True only when a known, positive length was reached and the file exists; any other
-			// exit throws.
-			if (ContentLength <= TotalBytesDownloaded && ContentLength > 0 && File.Exists(fileName))
+			// True only when a known, positive length was reached, or a response without a length
+			// was read to its end, and the file exists; any other exit throws.
+			if ((completedWithoutLength || (contentLength <= totalBytes && contentLength > 0)) && File.Exists(fileName))
 			{
 				if (DownloadFileCompleted != null)
 				{
