@@ -9,7 +9,7 @@ namespace Bravizo.Utils
 		{
 			// Only anchors whose whole matched text contains tagContains are searched, in document
 			// order; the first one with a matching href wins.
-			foreach (Match m in new Regex(@"(?<open>\<a(?<attr>[^>])*\>)(?<content>.*)\</a(?:\s*)\>", RegexOptions.IgnoreCase)
+			foreach (Match m in new Regex(@"(?<open>\<a(?<attr>[^>])*\>)(?<content>.*?)\</a(?:\s*)\>", RegexOptions.IgnoreCase)
 					   .Matches(htmlContent)
 					   .OfType<Match>()
 					   .Where(t => t.Value.Contains(tagContains)))
@@ -28,7 +28,7 @@ namespace Bravizo.Utils
 		/// </summary>
 		internal static string HREF(string htmlContent, string hRefContains)
 		{
-			return new Regex("<a [^>]*href=(?:'(?<href>.*?)')|(?:\"(?<href>.*?)\")", RegexOptions.IgnoreCase)
+			return new Regex("<a [^>]*href=(?:'(?<href>.*?)'|\"(?<href>.*?)\")", RegexOptions.IgnoreCase)
 	   .Matches(htmlContent)
 	   .OfType<Match>()
 	   .Where(t => t.Value.Contains(hRefContains))
