@@ -55,6 +55,7 @@ namespace LanroBex
 
             // Every showing starts back in VitaleCard mode, whatever mode the last read used.
             ApCVReadMode = VitaleReadMode_Enum.VitaleCard;
+            BtClose.Enabled = true;
 
             ImgInfo.Hide();
             LblLog.Text = "Lecture de la carte vitale en cours,\r\nVeuillez patienter...";
