@@ -241,6 +241,7 @@ namespace LanroBex.DMP {
                     cli.codeLigne1.oid = node.Attribute("codeSystem").Value;
                     cli.codeLigne2 = new CodeListItem();
                     var node2 = item.Descendants(ns + "Concept").FirstOrDefault(t => t.Attribute("codeSystem").Value == "1.2.250.1.213.1.1.4.1");
+                    if (node2 == null) continue;
                     cli.codeLigne2.code = node2.Attribute("code").Value;
                     cli.codeLigne2.oid = node2.Attribute("codeSystem").Value;
                     codes.Add(cli);
@@ -287,10 +288,13 @@ namespace LanroBex.DMP {
                 masks |= XadesCheckSignatureMasks.CheckSameCertificate;
                 masks |= XadesCheckSignatureMasks.CheckQualifyingPropertiesTarget;
                 masks |= XadesCheckSignatureMasks.CheckQualifyingProperties;
-                xadesSignedXml.XadesCheckSignature(masks);
+                if (!xadesSignedXml.XadesCheckSignature(masks)) {
+                    throw new System.Security.Cryptography.CryptographicException("Signature invalide");
+                }
                 string signatureStandard = xadesSignedXml.SignatureStandard.ToString();
             } catch (Exception ex) {
                 var ina = ex.InnerException;
+                throw;
             }
         }
 
@@ -426,6 +430,7 @@ namespace LanroBex.DMP {
                 xadesSignature = new XmlDocument().CreateXmlDeclaration("1.0", "UTF-8", null).OuterXml + signedXml.GetXml().OuterXml;
             } catch (Exception ex) {
                 Console.WriteLine(ex.Message);
+                throw;
             }
             var encoding = Encoding.UTF8;
             return encoding.GetBytes(xadesSignature);
