@@ -29,7 +29,7 @@ namespace LanroBex
 			{
 				using (var reader = mf.GetReaderAtDetailContents())
 				{
-					// ReadElementString moves past each element and end tags are consumed, so
+					// ReadNode moves past each element and end tags are consumed, so
 					// every pass advances the reader.
 					while (!reader.EOF)
 					{
@@ -39,7 +39,7 @@ namespace LanroBex
 							var codeString = "";
 							if (reader.AttributeCount > 0)
 								codeString = "code = " + reader.GetAttribute("code");
-							var value = codeString + " : " + reader.ReadElementString();
+							var value = codeString + " : " + new XmlDocument().ReadNode(reader).InnerText;
 
 							// A second detail element with the same local name makes Add throw
 							// ArgumentException.
