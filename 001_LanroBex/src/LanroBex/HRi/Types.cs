@@ -398,7 +398,7 @@ namespace LanroBex.HRi {
             }
         }
         
-        [XmlElementAttribute(Order=1)]
+        [XmlElementAttribute(Order=1, DataType="date")]
         public System.DateTime Fin {
             get {
                 return this.finField;
