@@ -343,6 +343,8 @@ namespace LanroBex
                         // the dialog at once with OK, without showing the list.
                         if (CarteVitale.listeBenef.T_AsnBeneficiaire.Length == 1 && CarteVitale.listeBenef.T_AsnBeneficiaire[0].PatientIds != null && CarteVitale.listeBenef.T_AsnBeneficiaire[0].PatientIds.Count == 1)
                         {
+                            if (DonneesB45.Length > 0)
+                                Context.ApCV_DonneesB45 = DonneesB45;
                             CarteVitale.listeBenef.T_AsnBeneficiaire = CarteVitale.listeBenef.T_AsnBeneficiaire.ToArray();
                             DialogResult = DialogResult.OK;
                         }
@@ -830,7 +832,7 @@ namespace LanroBex
                 lineRtf(rtfBox, "N°Adhérent", benef.amc.numAdherent, true);
                 lineRtf(rtfBox, "Indicateur traitement", benef.amc.indicTraitement, true);
                 if (benef.amc.validiteDonnees.DateDebut != null)
-                    lineRtf(rtfBox, "Validité du ", benef.amc.validiteDonnees.DateDebut.Value.ToShortDateString() + " au " + benef.amc.validiteDonnees.DateFin.Value.ToShortDateString(), true);
+                    lineRtf(rtfBox, "Validité du ", benef.amc.validiteDonnees.DateDebut.Value.ToShortDateString() + (benef.amc.validiteDonnees.DateFin != null ? " au " + benef.amc.validiteDonnees.DateFin.Value.ToShortDateString() : string.Empty), true);
                 lineRtf(rtfBox, "Code routage flux", benef.amc.codeRoutageFlux, true);
                 lineRtf(rtfBox, "Identé hôte", benef.amc.identHote, true);
                 lineRtf(rtfBox, "Nom domaine", benef.amc.nomDomaine, true);
