@@ -9,6 +9,9 @@ namespace LanroBex.ePresc
                                                     "A", "B", "C", "D", "E", "F", "G", "H", "J", "K",
                                                     "L", "M", "N", "P", "R", "S", "T", "U", "W", "X",
                                                     "Y", "Z" };
+
+        // générateur aléatoire partagé entre les appels
+        private static readonly Random Rng = new Random();
         /*
          * jour : 4 caractères en BASE32, nombre de jours depuis le 1er Janvier 2014
          * heures : 4 caractères en BASE32 en dixièmes de secondes
@@ -27,7 +30,11 @@ namespace LanroBex.ePresc
             int secondes = now.Hour * 60 * 60 * 10 + now.Minute * 60 * 10 + now.Second*10;
 
             // valeur aléatoire
-            int random = new Random().Next(1, 999999);
+            int random;
+            lock (Rng)
+            {
+                random = Rng.Next(1, 999999);
+            }
 
             // Fixed widths give an 18-character ID of 4 + 4 + 6 + 4 digits. Every part fits its
             // width: 863,990 tenths at most is under 32^4 = 1,048,576, times 1000 is under 32^6,
