@@ -59,7 +59,7 @@ namespace cryptoki
             this.IdNatPS = Encoding.Default.GetString(value.ExtractBytesBetweenTwoIndex(index, index + num2));
             break;
           case 130:
-            this.CodeProfession = value.ExtractBytesBetweenTwoIndex(index, index + num2)[0].ToString();
+            this.CodeProfession = num2 == 0 ? string.Empty : value.ExtractBytesBetweenTwoIndex(index, index + num2)[0].ToString();
             if (this.CodeProfession.Length == 0)
               this.CodeProfession = "SECRETARIAT_MEDICAL";
             break;
