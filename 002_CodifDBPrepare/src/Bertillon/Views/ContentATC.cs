@@ -186,6 +186,7 @@ namespace Bertillon.Views
         
         private void TxtRecherche_TextChanged(object sender, EventArgs e)
         {
+            TimerRecherche.Enabled = false;
             if (TxtRecherche.Text.Length >= 3)
             {
                 // Switching the timer off and on restarts its 500 ms interval, so the search runs
