@@ -265,7 +265,7 @@ namespace Bertillon.Views
                             LoadChildNodes(subChapters, e);
                         }
                     }
-                    else if (e.Node.Tag is cim10_subchapter)
+                    else if (e.Node.Tag is cim10_subchapter && e.Node.Nodes.Count == 0)
                     {
                         var cim10List = Api.CIM10
                             .Get(new Cim10Criterias 
@@ -286,9 +286,17 @@ namespace Bertillon.Views
 
                         if (treeView.SelectedNode != null && treeView.SelectedNode.Tag is cim10_diag item)
                         {
-                            LoadCEF(viewerUrl + item.CodeDiag.ToUpper());
+                            var code = item.CodeDiag.ToUpper();
+                            if (code.Length > 3)
+                            {
+                                code = code.Substring(0, 3) + "." + code.Substring(3);
+                            }
+                            LoadCEF(viewerUrl + code);
                         }
-                        LoadChildNodes(cim10List, e);
+                        if (e.Node.Nodes.Count == 0)
+                        {
+                            LoadChildNodes(cim10List.Where(c => !(c is cim10_diag d && d.CodeDiag == (e.Node.Tag as cim10_diag).CodeDiag)), e);
+                        }
                     }
                 }
                 else if(classificationType == ClassificationType.DRC)
@@ -419,7 +427,7 @@ namespace Bertillon.Views
         {
             treeView.BeginUpdate();
             treeView.Nodes.Clear();
-            foreach (var item in chapters)
+            foreach (var item in chapters ?? Enumerable.Empty<T>())
             {
                 treeView.Nodes.Add(new TreeNode
                 {
