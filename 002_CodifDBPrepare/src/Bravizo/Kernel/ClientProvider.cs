@@ -609,8 +609,8 @@ namespace Bravizo.Kernel
 
         /// <summary>
         /// Builds a quoted literal; the MySQL and MariaDB variants escape backslashes first so the
-        /// added quote escapes are not doubled. Sqlite and the other types return the value
-        /// unquoted and unescaped.
+        /// added quote escapes are not doubled. Sqlite doubles single quotes; the other types
+        /// return the value unquoted and unescaped.
         /// </summary>
         public string SqlString( string value )
         {
@@ -629,6 +629,7 @@ namespace Bravizo.Kernel
                 case Connection_Type.SQLServer:
                     return "'" + value.Replace("'", "''") + "'";
                 case Connection_Type.Sqlite:
+                    return "'" + value.Replace("'", "''") + "'";
                 case Connection_Type.Fake:
                     break;
                 default:
@@ -655,9 +656,9 @@ namespace Bravizo.Kernel
                 case Connection_Type.MariaDB:
                     return $" {fieldName} like '{value.Replace("\\", "\\\\").Replace("'", "''") }%' ";
                 case Connection_Type.SQLServer:
-                    break;
+                    return $" {fieldName} like '{value.Replace("'", "''") }%' ";
                 case Connection_Type.Sqlite:
-                    break;
+                    return $" {fieldName} like '{value.Replace("'", "''") }%' ";
                 case Connection_Type.Fake:
                     break;
                 default:
@@ -680,9 +681,9 @@ namespace Bravizo.Kernel
                 case Connection_Type.MariaDB:
                     return $" {fieldName} like '{value.Replace("\\", "\\\\").Replace("'", "''") }%' ";
                 case Connection_Type.SQLServer:
-                    break;
+                    return $" {fieldName} like '{value.Replace("'", "''") }%' ";
                 case Connection_Type.Sqlite:
-                    break;
+                    return $" {fieldName} like '{value.Replace("'", "''") }%' ";
                 case Connection_Type.Fake:
                     break;
                 default:
@@ -692,8 +693,8 @@ namespace Bravizo.Kernel
         }
 
         /// <summary>
-        /// FireBird uses dd.MM.yyyy, MySQL uses yyyy-MM-dd, and the others use the
-        /// culture-dependent ToString without quotes.
+        /// FireBird uses dd.MM.yyyy, MySQL and Sqlite use yyyy-MM-dd, SQL Server uses yyyyMMdd,
+        /// and the others use the culture-dependent ToString without quotes.
         /// </summary>
         public string SqlDate( DateTime value)
         {
@@ -710,9 +711,9 @@ namespace Bravizo.Kernel
                 case Connection_Type.MariaDB:
                     return "'" + value.ToString("yyyy-MM-dd") + "'";
                 case Connection_Type.SQLServer:
-                    break;
+                    return "'" + value.ToString("yyyyMMdd") + "'";
                 case Connection_Type.Sqlite:
-                    break;
+                    return "'" + value.ToString("yyyy-MM-dd") + "'";
                 case Connection_Type.Fake:
                     break;
                 default:
