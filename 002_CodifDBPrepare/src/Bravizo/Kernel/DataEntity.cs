@@ -97,8 +97,8 @@ namespace Bravizo.Kernel
             }
         }
         /// <summary>
-        /// Runs from the base constructor before derived field initializers and constructors, so
-        /// derived classes can still overwrite these defaults.
+        /// Runs from the base constructor after derived field initializers and before derived
+        /// constructors; values already set by initializers are kept.
         /// </summary>
         public virtual void InitDefaultValue()
         {
@@ -109,11 +109,12 @@ namespace Bravizo.Kernel
                 {
                     continue;
                 }
-                // string.Empty is set even on char properties, so a mapped public char property
-                // makes SetValue throw.
+                // string.Empty is set only where the current value is null, so char properties
+                // and initializer values are left as they are.
                 if (prop.PropertyType == typeof(string) || prop.PropertyType == typeof(char))
                 {
-                    prop.SetValue(this, string.Empty, null);
+                    if (prop.GetValue(this, null) == null)
+                        prop.SetValue(this, string.Empty, null);
                 }
             }
         }
