@@ -62,6 +62,11 @@ namespace Bravizo.Kernel
 								}
 								command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + criteria.FieldName + " " + criteria.OperatorComparer + " (" + string.Join(",", parameters) + ")";
 							}
+							else
+							{
+								// An empty list matches no row.
+								command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + "1=0";
+							}
 						}
 						else if (criteria.ValueNotNull || criteria.ValueIsNull)
 						{
@@ -120,18 +125,19 @@ namespace Bravizo.Kernel
 		public static string LookUpString<T>(string fieldName, Where[] criterias, string orderBy = "", ClientProvider cnx = null)
 			where T : IDataEntity
 		{
-			System.Data.Common.DbDataReader reader = LookUpBase<T>(fieldName, criterias, orderBy, cnx);
 			string strRetVal = string.Empty;
-
-			if (reader != null)
+			using (System.Data.Common.DbDataReader reader = LookUpBase<T>(fieldName, criterias, orderBy, cnx))
 			{
-				//read the first row only
-				if (reader.Read())
+				if (reader != null)
 				{
-					// With no row, the empty string is returned, so an empty result cannot be told
-					// apart from a stored empty text.
-					strRetVal = reader.GetString(0);
-					reader.Close();
+					//read the first row only
+					if (reader.Read())
+					{
+						// With no row, the empty string is returned, so an empty result cannot be told
+						// apart from a stored empty text.
+						if (!reader.IsDBNull(0)) strRetVal = reader.GetString(0);
+						reader.Close();
+					}
 				}
 			}
 
@@ -140,16 +146,17 @@ namespace Bravizo.Kernel
         public async static System.Threading.Tasks.Task<string> LookUpStringAsync<T>(string fieldName, Where[] criterias, string orderBy = "", ClientProvider cnx = null)
           where T : IDataEntity
         {
-            System.Data.Common.DbDataReader reader = await LookUpBaseAsync<T>(fieldName, criterias, orderBy, cnx);
             string strRetVal = string.Empty;
-
-            if (reader != null)
+            using (System.Data.Common.DbDataReader reader = await LookUpBaseAsync<T>(fieldName, criterias, orderBy, cnx))
             {
-                //read the first row only
-                if (await reader.ReadAsync())
+                if (reader != null)
                 {
-                    strRetVal = reader.GetString(0);
-                    reader.Close();
+                    //read the first row only
+                    if (await reader.ReadAsync())
+                    {
+                        if (!reader.IsDBNull(0)) strRetVal = reader.GetString(0);
+                        reader.Close();
+                    }
                 }
             }
 
@@ -283,17 +290,19 @@ namespace Bravizo.Kernel
 		public static DateTime? LookUpDateTime<T>(string fieldName, Where[] criterias, string orderBy = "", ClientProvider cnx = null)
 			where T : IDataEntity
 		{
-			System.Data.Common.DbDataReader reader = LookUpBase<T>(fieldName, criterias, orderBy, cnx);
 			DateTime? retVal = null;
-            if (reader != null)
-            {
-                if (reader.Read())
-                {
-					// GetDateTime is called without a NULL check, while a missing row yields null.
-					retVal = reader.GetDateTime(0);
-					reader.Close();
-                }
-            }
+			using (System.Data.Common.DbDataReader reader = LookUpBase<T>(fieldName, criterias, orderBy, cnx))
+			{
+				if (reader != null)
+				{
+					if (reader.Read())
+					{
+						// A NULL column and a missing row both yield null.
+						if (!reader.IsDBNull(0)) retVal = reader.GetDateTime(0);
+						reader.Close();
+					}
+				}
+			}
 
             return retVal;
 		}
@@ -301,14 +310,16 @@ namespace Bravizo.Kernel
 		public async static System.Threading.Tasks.Task<DateTime?> LookUpDateTimeAsync<T>(string fieldName, Where[] criterias, string orderBy = "", ClientProvider cnx = null)
 			where T : IDataEntity
 		{
-            System.Data.Common.DbDataReader reader = await LookUpBaseAsync<T>(fieldName, criterias, orderBy, cnx);
 			DateTime? result = null;
-            if (reader != null)
+            using (System.Data.Common.DbDataReader reader = await LookUpBaseAsync<T>(fieldName, criterias, orderBy, cnx))
             {
-                if (await reader.ReadAsync())
+                if (reader != null)
                 {
-					result = reader.GetDateTime(0);
-					reader.Close();
+                    if (await reader.ReadAsync())
+                    {
+                        if (!reader.IsDBNull(0)) result = reader.GetDateTime(0);
+                        reader.Close();
+                    }
                 }
             }
 
@@ -319,8 +330,8 @@ namespace Bravizo.Kernel
 		{
 			object obj = command.ExecuteScalar();
 			DateTime? retVal;
-			// No row gives null. A DBNull value fails the cast to DateTime?.
-			retVal = obj == null ? (DateTime?)null : (DateTime?)obj;
+			// No row and a DBNull value both give null.
+			retVal = obj == null || obj is DBNull ? (DateTime?)null : (DateTime?)obj;
 			return retVal;
 		}
 
@@ -328,7 +339,7 @@ namespace Bravizo.Kernel
 		{
 			object oRet = await command.ExecuteScalarAsync();
 			DateTime? retVal;
-			retVal = oRet == null ? (DateTime?)null : (DateTime?)oRet;
+			retVal = oRet == null || oRet is DBNull ? (DateTime?)null : (DateTime?)oRet;
 			return retVal;
 		}
 
