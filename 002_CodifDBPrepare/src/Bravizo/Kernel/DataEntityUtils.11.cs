@@ -125,8 +125,7 @@ namespace Bravizo.Kernel
                         if (item.OperatorComparer.ToLower().Trim() == "in")
                         {
                             var values = (dynamic)item.Value;
-                            // When the list is empty, no clause and no parameter are added for
-                            // this criterion.
+                            // When the list is empty, a clause that matches no row is added.
                             if (values.Count > 0)
                             {
                                 var pars = new List<string>();
@@ -138,6 +137,8 @@ namespace Bravizo.Kernel
 
                                 command.CommandText += (first ? " WHERE " : " and ") + item.FieldName + " " + item.OperatorComparer + " (" + string.Join(",", pars) + ")";
                             }
+                            else
+                                command.CommandText += (first ? " WHERE " : " and ") + "1=0";
                         }
                         else
                         {
