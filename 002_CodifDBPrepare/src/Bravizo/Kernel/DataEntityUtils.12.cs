@@ -49,9 +49,8 @@ namespace Bravizo.Kernel
                         if (criteria.OperatorComparer.ToLower().Trim() == "in")
                         {
                             dynamic listInValues = criteria.Value;
-                            // An empty list adds no clause at all, so the criterion is dropped
-                            // rather than matching nothing; IsFirstCriteria still becomes false
-                            // afterwards.
+                            // An empty list adds a clause that is never true, so the criterion
+                            // matches nothing.
                             if (listInValues.Count > 0)
                             {
                                 List<string> parameters = new List<string>();
@@ -62,6 +61,10 @@ namespace Bravizo.Kernel
                                 }
 
                                 command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + criteria.FieldName + " " + criteria.OperatorComparer + " (" + string.Join(",", parameters) + ")";
+                            }
+                            else
+                            {
+                                command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + "1=0";
                             }
                         }
                         else
