@@ -47,6 +47,10 @@ namespace Bravizo.Kernel
 							}
 							cx.CommandText += (first ? " WHERE " : " and ") + cn.FieldName + " " + cn.OperatorComparer + " (" + string.Join(",", vals) + ")";
 						}
+						else
+						{
+							cx.CommandText += (first ? " WHERE " : " and ") + "1=0";
+						}
 					}
 					else
 					{
