@@ -73,8 +73,10 @@ namespace Bravizo.Kernel
 
             DbCommand command;
             // The cache key depends only on the runtime type name, so two classes with the same
-            // short name in different namespaces would share one cached command.
-            string cmdKey = item.GetType().Name + "_InsertRecord";
+            // short name in different namespaces would share one cached command. A suffix keeps
+            // apart the command whose key column is left out for the database to generate.
+            bool newKey = !forceId && !oldKey && (IDataItem.Id == 0 || IDataItem.RecordState == DataRowState.Added);
+            string cmdKey = item.GetType().Name + "_InsertRecord" + (newKey ? "_NewKey" : "");
 
             // A cached command is reused only for plain inserts; forced-id inserts are always
             // rebuilt because their column list and SQL Server identity wrapper differ from the
@@ -197,10 +199,10 @@ namespace Bravizo.Kernel
                     {
                         using (var commandId = cnx.DBCreateCommand())
                         {
-                            // IDENT_CURRENT returns the last identity generated for the table in
-                            // any session, and SQL Server returns it as decimal, so it is unboxed
-                            // as decimal before narrowing to int.
-                            commandId.CommandText = string.Format("SELECT IDENT_CURRENT('{0}')", att1.Name);
+                            // @@IDENTITY returns the last identity generated in this session, and
+                            // SQL Server returns it as decimal, so it is unboxed as decimal before
+                            // narrowing to int.
+                            commandId.CommandText = "SELECT @@IDENTITY";
                             IDataItem.Id = (int)((decimal)await commandId.ExecuteScalarAsync());
                         }
                     }
