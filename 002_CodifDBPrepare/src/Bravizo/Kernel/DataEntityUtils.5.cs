@@ -40,8 +40,7 @@ namespace Bravizo.Kernel
                     if (where.OperatorComparer.ToLower().Trim() == "in") // Cas spécifique avec un tableau
                     {
                         dynamic list = where.Value;
-                        // An empty list adds no condition at all, so the filter is dropped rather
-                        // than matching nothing.
+                        // An empty list adds a condition that matches nothing.
                         if (list.Count > 0)
                         {
                             List<string> parametres = new List<string>();
@@ -53,6 +52,11 @@ namespace Bravizo.Kernel
                             command.CommandText += (first ? " WHERE " : " and ") + where.FieldName + " " + where.OperatorComparer + " (" + String.Join(",", parametres) + ")";
                             // The first condition added opens the WHERE clause; every later one is
                             // joined with "and".
+                            first = false;
+                        }
+                        else
+                        {
+                            command.CommandText += (first ? " WHERE " : " and ") + "1=0";
                             first = false;
                         }
 
