@@ -42,8 +42,8 @@ namespace Bravizo.Kernel
                         // throws here.
                         dynamic listInValues = criteria.Value;
 
-                        // An empty list adds no clause at all, so the filter is dropped and the
-                        // criterion matches every row rather than none.
+                        // An empty list adds a clause that is always false, so the criterion
+                        // matches no row.
                         if (listInValues.Count > 0)
                         {
                             List<string> parameters = new List<string>();
@@ -59,6 +59,10 @@ namespace Bravizo.Kernel
                             command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + criteria.FieldName + " " + criteria.OperatorComparer + " (" + string.Join(",", parameters) + ")";
 
                         }
+                        else
+                        {
+                            command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + "1=0";
+                        }
 
                     }
                     else
@@ -66,8 +70,8 @@ namespace Bravizo.Kernel
                         command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + criteria.ToString();
                         AddCriteriaParameters(command, criteria, cnx);
                     }
-                    // Only the first criterion that reaches this point opens with WHERE; an empty
-                    // "in" list still clears the flag, so later criteria start with "and".
+                    // Only the first criterion opens with WHERE; every criterion, an empty "in"
+                    // list included, writes a clause, so later ones start with "and".
                     IsFirstCriteria = false;
 
                 }
@@ -116,13 +120,13 @@ namespace Bravizo.Kernel
                         propinfo.SetValue(item, reader.GetString(fields[fieldname]), null);
                     }
                     else if (propinfo.PropertyType == typeof(int) || propinfo.PropertyType == typeof(short) || propinfo.PropertyType == typeof(int?) || propinfo.PropertyType == typeof(short?))
-                        propinfo.SetValue(item, reader.GetInt32(fields[fieldname]), null);
+                        propinfo.SetValue(item, Convert.ChangeType(reader.GetInt32(fields[fieldname]), Nullable.GetUnderlyingType(propinfo.PropertyType) ?? propinfo.PropertyType), null);
                     else if (propinfo.PropertyType == typeof(long) || propinfo.PropertyType == typeof(Int64))
                         propinfo.SetValue(item, reader.GetInt64(fields[fieldname]), null);
                     else if (propinfo.PropertyType == typeof(double))
                         propinfo.SetValue(item, (double)reader.GetDecimal(fields[fieldname]), null);
                     else if (propinfo.PropertyType == typeof(float) || propinfo.PropertyType == typeof(decimal))
-                        propinfo.SetValue(item, reader.GetDecimal(fields[fieldname]), null);
+                        propinfo.SetValue(item, Convert.ChangeType(reader.GetDecimal(fields[fieldname]), propinfo.PropertyType), null);
                     else if (propinfo.PropertyType == typeof(DateTime) || propinfo.PropertyType == typeof(DateTime?))
                     {                        
                         propinfo.SetValue(item, reader.GetDateTime(fields[fieldname]), null);
