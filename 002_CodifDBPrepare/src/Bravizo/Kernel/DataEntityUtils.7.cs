@@ -147,8 +147,7 @@ namespace Bravizo.Kernel
                         // Value is read through dynamic, so any type with Count and an indexer is
                         // accepted; a value without them fails only at run time.
                         dynamic values = criteria.Value;
-                        // An empty "in" list adds no clause at all and skips the isfirst reset, so
-                        // it widens the result instead of matching nothing.
+                        // An empty "in" list adds an always-false clause, so it matches nothing.
                         if (values.Count > 0)
                         {
                             List<string> InParameters = new List<string>();
@@ -164,7 +163,7 @@ namespace Bravizo.Kernel
                             command.CommandText += (isfirst ? " WHERE " : " and ") + criteria.FieldName + " " + criteria.OperatorComparer + " (" + string.Join(",", InParameters) + ")";
                         }
                         else
-                            continue;
+                            command.CommandText += (isfirst ? " WHERE " : " and ") + "1=0";
                     }
                     else
                     {
