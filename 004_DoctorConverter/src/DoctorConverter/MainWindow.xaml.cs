@@ -140,6 +140,8 @@ namespace DoctorConverter
             finally
             {
                 this.Cursor = System.Windows.Input.Cursors.Arrow;
+                cnx?.Dispose();
+                cnx = null;
             }
         }
 
