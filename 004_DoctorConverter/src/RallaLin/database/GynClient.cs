@@ -112,9 +112,9 @@ namespace RallaLin.database
                     lastError = "La base de registre ne contient pas de chemin d'accès au fichier de configuration !";
                     return false;
                 }
-                // GetValue returns null when the value is absent, so ToString throws here and is
-                // not turned into a false result.
-                zPath = rk.GetValue("ParamFilePath").ToString();
+                // GetValue returns null when the value is absent; Convert.ToString turns that into
+                // an empty string, which is reported as a false result below.
+                zPath = Convert.ToString(rk.GetValue("ParamFilePath"));
                 if (zPath.Length == 0)
                 {
                     lastError = "Le chemin n'est pas renseigné !\r\nVérifiez vos connexions réseau et/ou la disponibilité de votre serveur !";
