@@ -2458,7 +2458,8 @@ namespace RenviTra.IEvolution
         /// </summary>
         protected override bool IsInputKey(Keys keyData)
         {
-            return ((int)keyData | (int)Keys.Left | (int)Keys.Right | (int)Keys.Up | (int)Keys.Down | (int)Keys.PageUp | (int)Keys.PageDown | (int)Keys.Home | (int)Keys.End) != 0;
+            Keys key = keyData & Keys.KeyCode;
+            return key == Keys.Left || key == Keys.Right || key == Keys.Up || key == Keys.Down || key == Keys.PageUp || key == Keys.PageDown || key == Keys.Home || key == Keys.End || base.IsInputKey(keyData);
         }
 
         /// <summary>
