@@ -12,6 +12,7 @@ namespace LanneVel.Services
 
         private static void ConfigureFileLogging() 
         {
+            Directory.CreateDirectory(logPath);
             var logFilePath = Path.Combine(logPath, $"lannevel.log");
 
             // 🔹 Rotation : si > maxFileSizeInBytes, on renomme
