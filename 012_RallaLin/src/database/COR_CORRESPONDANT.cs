@@ -48,31 +48,31 @@ namespace RallaLin.database
 
 		/// <summary>
 		/// Unlike GLB_PATIENT.email, this getter checks e_mail first and then the phone fields. A
-		/// candidate needs both "@" and "."; otherwise the result is empty. Every field tested must
-		/// be non-null, because Contains throws on null.
+		/// candidate needs both "@" and "."; otherwise the result is empty. Null fields are
+		/// skipped.
 		/// </summary>
 		[XmlIgnore]
 		public string email
 		{
 			get
 			{
-				if (e_mail.Contains("@") && e_mail.Contains("."))
+				if (e_mail != null && e_mail.Contains("@") && e_mail.Contains("."))
 				{
 					return e_mail;
 				}
-				if (telephone1.Contains("@") && telephone1.Contains("."))
+				if (telephone1 != null && telephone1.Contains("@") && telephone1.Contains("."))
 				{
 					return telephone1;
 				}
-				if (telephone2.Contains("@") && telephone2.Contains("."))
+				if (telephone2 != null && telephone2.Contains("@") && telephone2.Contains("."))
 				{
 					return telephone2;
 				}
-				if (telephone3.Contains("@") && telephone3.Contains("."))
+				if (telephone3 != null && telephone3.Contains("@") && telephone3.Contains("."))
 				{
 					return telephone3;
 				}
-				if (telephone4.Contains("@") && telephone4.Contains("."))
+				if (telephone4 != null && telephone4.Contains("@") && telephone4.Contains("."))
 				{
 					return telephone4;
 				}
