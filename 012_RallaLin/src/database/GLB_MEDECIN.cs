@@ -126,6 +126,10 @@ namespace RallaLin.database
                         group.loadFromDB();
                         _isCPE = group.est_medecin == 0;
                     }
+                    else
+                    {
+                        _isCPE = false;
+                    }
 
                     _isCPE = _isCPE.Value && !isCPS;
                 }
