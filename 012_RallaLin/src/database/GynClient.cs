@@ -154,8 +154,9 @@ namespace RallaLin.database
                         return false;
                     }
                     // GetValue returns null when ParamFilePath is missing under the key, and
-                    // ToString then throws instead of returning false.
-                    szParamFilePath = gynkey.GetValue("ParamFilePath").ToString();
+                    // Convert.ToString turns it into an empty string, so the check below returns
+                    // false.
+                    szParamFilePath = Convert.ToString(gynkey.GetValue("ParamFilePath"));
                     if (szParamFilePath.Length == 0)
                     {
                         lastError = "Le chemin n'est pas renseigné !\r\n" + "Vérifiez vos connexions réseau et/ou la disponibilité de votre serveur !";
