@@ -30,8 +30,8 @@ namespace RallaLin.database
         public override string ToString()
         {
             // The label wins when it is non-empty; otherwise the mnemonic is shown. A null libelle
-            // makes the Length check throw instead of falling back.
-            if (libelle.Length > 0)
+            // also falls back to the mnemonic.
+            if (!string.IsNullOrEmpty(libelle))
                 return libelle;
 
             return mnemonique;
