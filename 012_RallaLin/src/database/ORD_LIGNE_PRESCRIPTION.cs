@@ -214,9 +214,9 @@ namespace RallaLin.database
             get
             {
                 // traduction dose unit
-                string dosage = unite_dosage_nom;
-                // Throws when unite_dosage_nom is null. The match ignores case, and an unknown
-                // name is returned as stored.
+                string dosage = unite_dosage_nom ?? string.Empty;
+                // A null unite_dosage_nom gives an empty label. The match ignores case, and an
+                // unknown name is returned as stored.
                 switch (dosage.ToUpper())
                 {
                     case "DOSEUNIT_MCG":
