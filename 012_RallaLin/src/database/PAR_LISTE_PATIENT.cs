@@ -14,19 +14,19 @@ namespace RallaLin.database
 		public string champ_tri { get; set; }
 		
 		/// <summary>
-		/// The getter always returns an empty string, and any assignment clears champ_tri, whatever
-		/// value is given. Kept out of XML serialization.
+		/// Reads and writes the sort field stored in champ_tri.
+		/// Kept out of XML serialization.
 		/// </summary>
 		[System.Xml.Serialization.XmlIgnore]
 		public string OrderBy
 		{
 			get
 			{
-				return string.Empty;
+				return champ_tri;
 			}
 			set
 			{
-				champ_tri = string.Empty;
+				champ_tri = value;
 			}
 		}
 		
