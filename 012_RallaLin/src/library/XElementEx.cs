@@ -56,9 +56,8 @@ namespace RallaLin.library
 			{
 				return string.Empty;
 			}
-			// Only the element is checked for absence; if the element exists but lacks the
-			// attribute, Attribute returns null and reading Value throws.
-			return xElement.Attribute(attribute).Value;
+			// If the element exists but lacks the attribute, the empty string is returned as well.
+			return (string)xElement.Attribute(attribute) ?? string.Empty;
 		}
 	}
 }
