@@ -599,13 +599,13 @@ namespace RallaLin.database {
         /// </summary>
         [XmlIgnore()]
         public string OrderBy {
-            // Reading always returns an empty string, and assigning any value clears champ_tri. It
+            // Reading returns champ_tri, and assigning a value stores it in champ_tri. It
             // is excluded from XML serialization.
             get {
-                return string.Empty;
+                return champ_tri;
             }
             set {
-                champ_tri = string.Empty;
+                champ_tri = value;
             }
         }
         
