@@ -31,6 +31,9 @@ namespace RallaLin.library
 		public static extern int _lclose(int hFile);
 
 		[DllImport("kernel32.dll")]
+		private static extern int _lopen(string lpPathName, int iReadWrite);
+
+		[DllImport("kernel32.dll")]
 		public static extern int UnlockFile(int hFile, int dwFileOffsetLow, int dwFileOffsetHigh, int nNumberOfbytesToUnlockLow, int nNumberOfbytesToUnlockHigh);
 
 		public static string GetShortPath(string path)
@@ -97,15 +100,17 @@ namespace RallaLin.library
 		public static string fileExtension(string fileName, bool includeDot)
 		{
 			string revFileNameExt = string.Empty;
-			// Scans backward until a dot or a separator. A name with no dot returns the whole last
-			// segment, so "C:\dir\README" gives ".README".
+			bool hasDot = false;
+			// Scans backward until a dot or a separator. A name with no dot returns an empty string,
+			// so "C:\dir\README" gives "".
 			foreach (char car in fileName.ToCharArray().Reverse())
 			{
 				if (car == '\\') break;
 				if (car == '/') break;
-				if (car == '.') break;
+				if (car == '.') { hasDot = true; break; }
 				revFileNameExt = car.ToString() + revFileNameExt;
 			}
+			if (!hasDot) return string.Empty;
 			return (includeDot ? "." : string.Empty) + revFileNameExt;
 		}
 
@@ -158,16 +163,16 @@ namespace RallaLin.library
 
 		public static string fileDirectory(string fullFileName)
 		{
-			// Removes every occurrence of the name, not only the last, so a folder carrying the
-			// same text as the file name is cut as well.
-			return fullFileName.Replace(fileName(fullFileName, true), string.Empty);
+			// Removes only the trailing file name, so a folder carrying the same text as the
+			// file name is kept.
+			return fullFileName.Substring(0, fullFileName.Length - fileName(fullFileName, true).Length);
 		}
 
 		public static bool fileIsLocked(string fileName)
 		{
 			bool retour = false;
 			// Open File
-			int f = _lcreat(fileName, 0);
+			int f = File.Exists(fileName) ? _lopen(fileName, 2) : _lcreat(fileName, 0);
 
 			// Lock First Byte
 			if (LockFile(f, 1, 0, 1, 0) != 0)
