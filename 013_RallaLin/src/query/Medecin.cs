@@ -194,10 +194,10 @@ namespace RallaLin.query {
         sel.CommandText = "SELECT * FROM WRK_JOURNAL WHERE type_element = 4 ";
 
         if (code_medecin_parrain > 0)
-          sel.CommandText = sel.CommandText + " and signature like 'RAZPWD_" + code_medecin_parrain.ToString() + "_%'";
+          sel.CommandText = sel.CommandText + " and signature like 'RAZPWD!_" + code_medecin_parrain.ToString() + "!_%' escape '!'";
 
         if (code_medecin > 0)
-          sel.CommandText = sel.CommandText + " and signature like 'RAZPWD_%_" + code_medecin.ToString() + "'";
+          sel.CommandText = sel.CommandText + " and signature like 'RAZPWD!_%!_" + code_medecin.ToString() + "' escape '!'";
 
         sel.CommandText += " order by date_action desc";
         using (DbDataReader reader = sel.ExecuteReader()) {
