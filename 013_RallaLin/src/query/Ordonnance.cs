@@ -498,10 +498,9 @@ namespace RallaLin.query
             using (DbCommand cmd = cnx.Factory.CreateCommand())
             {
                 cmd.Connection = cnx.gynCnx;
-                // This clears both the patient-specific row and the all-patient row (code_patient
-                // 0) for this alert before the patient row is written. The all-patient rule is
-                // therefore dropped too, not kept beside the new one.
-                cmd.CommandText = "delete from ORD_SAM where code_medecin=@code_medecin and code_patient IN (0,@code_patient) and sam_id=@sam_id";
+                // This clears the patient-specific row for this alert before the patient row is
+                // written. The all-patient rule (code_patient 0) is kept beside the new one.
+                cmd.CommandText = "delete from ORD_SAM where code_medecin=@code_medecin and code_patient=@code_patient and sam_id=@sam_id";
                 cmd.Parameters.Add(cnx.CreateParameter("code_medecin", code_medecin));
                 cmd.Parameters.Add(cnx.CreateParameter("code_patient", code_patient));
                 // A null samId is sent as an empty string, so a null id only matches rows stored
