@@ -88,19 +88,21 @@ namespace RallaLin.library
 
         /// <summary>
         /// The scan walks back from the end and stops at the first dot or separator. A name without
-        /// a dot therefore returns its whole last segment: "C:\a\readme" gives ".readme".
+        /// a dot returns an empty string: "C:\a\readme" gives "".
         /// </summary>
         public static string fileExtension(string fileName, bool includeDot)
         {
             string result = String.Empty;
+            bool hasDot = false;
 
             foreach (char item in fileName.ToCharArray().Reverse())
             {
                 if (item == '\\') break;
                 if (item == '/') break;
-                if (item == '.') break;
+                if (item == '.') { hasDot = true; break; }
                 result = item.ToString() + result;
             }
+            if (!hasDot) return String.Empty;
 
             return (includeDot ? "."
                 : "") + result;
@@ -154,13 +156,13 @@ namespace RallaLin.library
         }
 
         /// <summary>
-        /// Removes every occurrence of the file name, not just the trailing one. For "C:\x\x" the
-        /// result is "C:\\", not "C:\x\".
+        /// Removes only the trailing file name. For "C:\x\x" the
+        /// result is "C:\x\".
         /// </summary>
         public static string fileDirectory(string fullFileName)
         {
 
-            return fullFileName.Replace(fileName(fullFileName, true), String.Empty);
+            return fullFileName.Substring(0, fullFileName.Length - fileName(fullFileName, true).Length);
         }
 
         [DllImport("kernel32.dll")]
