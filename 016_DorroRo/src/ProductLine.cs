@@ -105,9 +105,10 @@ namespace DorroRo {
     {
       StartLog();
 
-      // The lock covers only the statement that follows, so the check, library load and session
-      // creation run as one step per product and a second caller reuses the cached instance.
+      // The lock covers the check, library load, session creation and the final lookup, so they
+      // run as one step per product and a second caller reuses the cached instance.
       lock (products)
+      {
 
       if (!products.ContainsKey(productId))
       {
@@ -167,6 +168,7 @@ namespace DorroRo {
         products[productId].vapi = p;
       }
       return products[productId];
+      }
     }
 
     public static ProductLine GetProduct(ProductLineID productId)
@@ -182,6 +184,7 @@ namespace DorroRo {
       StartLog();
 
       lock (products)
+      {
 
       if (!products.ContainsKey(productId))
       {
@@ -276,6 +279,7 @@ namespace DorroRo {
         products[productId].vapi = p;
       }
       return products[productId];
+      }
     }
 
     public static ProductLine GetProduct(ProductLineID productId, ref DorroRoError err)
@@ -430,7 +434,8 @@ namespace DorroRo {
 
     public void Dispose() {
       // Dispose only drops the cache entry; native cleanup waits for the finalizer.
-      products.Remove(pid);
+      lock (products)
+        products.Remove(pid);
     }
     #endregion
 
