@@ -61,7 +61,7 @@ namespace Bravizo.Kernel
                             command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + criteria.FieldName + " " + criteria.OperatorComparer + " (" + string.Join(",", parameters) + ")";
                         }
                         else
-                            continue;
+                            command.CommandText += (IsFirstCriteria ? " WHERE " : " and ") + "1=0";
                     }
                     else
                     {
@@ -69,8 +69,8 @@ namespace Bravizo.Kernel
                         AddCriteriaParameters(command, criteria, cnx);
                     }
 
-                    // Only criteria that were actually appended reach this line, so every later
-                    // criterion is joined with " and ".
+                    // Every criterion, an empty "in" list included, writes a clause, so every
+                    // later criterion is joined with " and ".
                     IsFirstCriteria = false;
 
                 }

@@ -40,9 +40,8 @@ namespace Bravizo.Kernel
                             if (criteria.OperatorComparer.ToLower().Trim() == "in")
                             {
                                 dynamic values = criteria.Value;
-                                // An "in" criterion with an empty list adds no clause and no
-                                // parameter, yet still sets first to false, so the next clause
-                                // correctly starts with "and" only if a WHERE was already written.
+                                // An "in" criterion with an empty list adds a clause that
+                                // matches no row.
                                 if (values.Count > 0)
                                 {
                                     List<string> paramNames = new List<string>();
@@ -55,6 +54,8 @@ namespace Bravizo.Kernel
                                     }
                                     cmd.CommandText += (first == true ? " WHERE " : " and ") + criteria.FieldName + " " + criteria.OperatorComparer + " (" + String.Join(",", paramNames) + ")";
                                 }
+                                else
+                                    cmd.CommandText += (first == true ? " WHERE " : " and ") + "1=0";
                             }
                             else
                             {
