@@ -231,29 +231,29 @@ namespace RallaLin.database
 
 		/// <summary>
 		/// Looks first in telephone1 to telephone4 and only then in e_mail, so an address typed
-		/// into a phone field wins. All five must be non-null, or Contains throws.
+		/// into a phone field wins. Null fields are skipped.
 		/// </summary>
 		[XmlIgnore]public string email
 		{
 			get
 			{
-				if (telephone1.Contains("@") && telephone1.Contains("."))
+				if (telephone1 != null && telephone1.Contains("@") && telephone1.Contains("."))
 				{
 					return telephone1;
 				}
-				if (telephone2.Contains("@") && telephone2.Contains(".")) 
+				if (telephone2 != null && telephone2.Contains("@") && telephone2.Contains(".")) 
 				{
 					return telephone2;
 				}		
-				if (telephone3.Contains("@") && telephone3.Contains(".")) 
+				if (telephone3 != null && telephone3.Contains("@") && telephone3.Contains(".")) 
 				{
 					return telephone3;
 				}
-				if (telephone4.Contains("@") && telephone4.Contains(".")) 
+				if (telephone4 != null && telephone4.Contains("@") && telephone4.Contains(".")) 
 				{
 					return telephone4;
 				}
-				if (e_mail.Contains("@") && e_mail.Contains(".")) 
+				if (e_mail != null && e_mail.Contains("@") && e_mail.Contains(".")) 
 				{
 					return e_mail;
 				}

@@ -2150,29 +2150,28 @@ namespace RallaLin.database {
         public string email {
             get {
                 // The first field holding both an '@' and a '.' wins: e_mail first, then
-                // telephone1 to telephone4 in order. Any of these fields being null throws before
-                // the later fields are checked.
-                if ((((e_mail.Contains("@") == true) 
+                // telephone1 to telephone4 in order. Null fields are skipped.
+                if (((e_mail != null && (e_mail.Contains("@") == true) 
                             && (e_mail.Contains(".") == true)) == true)) {
                     return e_mail;
                 }
                 else {
-                    if ((((telephone1.Contains("@") == true) 
+                    if (((telephone1 != null && (telephone1.Contains("@") == true) 
                                 && (telephone1.Contains(".") == true)) == true)) {
                         return telephone1;
                     }
                     else {
-                        if ((((telephone2.Contains("@") == true) 
+                        if (((telephone2 != null && (telephone2.Contains("@") == true) 
                                     && (telephone2.Contains(".") == true)) == true)) {
                             return telephone2;
                         }
                         else {
-                            if ((((telephone3.Contains("@") == true) 
+                            if (((telephone3 != null && (telephone3.Contains("@") == true) 
                                         && (telephone3.Contains(".") == true)) == true)) {
                                 return telephone3;
                             }
                             else {
-                                if ((((telephone4.Contains("@") == true) 
+                                if (((telephone4 != null && (telephone4.Contains("@") == true) 
                                             && (telephone4.Contains(".") == true)) == true)) {
                                     return telephone4;
                                 }
