@@ -360,6 +360,7 @@ namespace Bertillon.Views
 
         private void TxtRecherche_TextChanged(object sender, EventArgs e)
         {
+            TimerRecherche.Enabled = false;
             // Switching the timer off and on restarts its 500 ms interval, so the search runs only
             // once typing pauses.
             if (TxtRecherche.Text.Length >= 3)

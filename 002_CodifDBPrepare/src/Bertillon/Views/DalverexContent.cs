@@ -85,6 +85,7 @@ namespace Bertillon.Views
 
         private void TextBoxSearch_TextChanged(object sender, EventArgs e)
         {
+            TimerSearch.Enabled = false;
             // Turning the timer off and on restarts its 500 ms interval, so a search runs only 500
             // ms after the last keystroke. At 1 or 2 characters nothing happens and the previous
             // results stay.
