@@ -52,6 +52,11 @@ namespace CodifDBPrepare.Tests
             Assert.Equal(new[] { "A000" }, Codes(DataEntityUtils.LoadTable<cim10_diag>(Where.IsNull("ProfilSSR"), cnx)));
             Assert.Equal(new[] { "A00", "A001", "B01" }, Codes(await DataEntityUtils.LoadTableAsync<cim10_diag>(Where.NotIsNull("ProfilSSR"), cnx)));
             Assert.Equal(new[] { "A00", "B01" }, Codes(DataEntityUtils.LoadTable<cim10_diag>(Where.In("CodeDiag", new List<string> { "A00", "B01" }), cnx)));
+
+            // An empty "in" list matches no row: nothing is loaded, and nothing is deleted.
+            Assert.Empty(DataEntityUtils.LoadTable<cim10_diag>(Where.In("CodeDiag", new List<string>()), cnx));
+            Assert.True(DataEntityUtils.DeleteTable<cim10_diag>(Where.In("CodeDiag", new List<string>()), cnx));
+            Assert.Equal(4, DataEntityUtils.LoadTable<cim10_diag>(cnx).Count);
         }
 
         [Fact]

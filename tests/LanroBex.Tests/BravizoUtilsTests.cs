@@ -14,7 +14,8 @@ namespace LanroBex.Tests
     {
         /// <summary>
         /// The first answer is cut halfway; the next request asks for the rest (Range) and the
-        /// file is completed from where it stopped.
+        /// file is completed from where it stopped. An answer without a length (chunked) is done
+        /// once read to its end.
         /// </summary>
         [Fact]
         public async Task Downloader_ResumesAnInterruptedDownload()
@@ -25,14 +26,20 @@ namespace LanroBex.Tests
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
-            string[] ranges = new string[2];
+            string[] ranges = new string[3];
             Thread server = new Thread(() =>
             {
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < 3; i++)
                 {
                     HttpListenerContext ctx = listener.GetContext();
                     ranges[i] = ctx.Request.Headers["Range"];
-                    if (ranges[i] == null)
+                    if (i == 2)
+                    {
+                        ctx.Response.SendChunked = true;
+                        ctx.Response.OutputStream.Write(content, 0, content.Length);
+                        ctx.Response.Close();
+                    }
+                    else if (ranges[i] == null)
                     {
                         ctx.Response.ContentLength64 = content.Length;
                         ctx.Response.OutputStream.Write(content, 0, content.Length / 2);
@@ -63,6 +70,9 @@ namespace LanroBex.Tests
                 Assert.True(completed);
                 Assert.Null(ranges[0]);
                 Assert.StartsWith("bytes=", ranges[1]);
+                Assert.Equal(content, File.ReadAllBytes(file));
+
+                Assert.True(await new Downloader().DownLoadWithResume("http://127.0.0.1:" + port + "/chunked.bin", file));
                 Assert.Equal(content, File.ReadAllBytes(file));
             }
             finally

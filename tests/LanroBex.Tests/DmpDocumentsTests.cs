@@ -64,6 +64,7 @@ namespace LanroBex.Tests
             XmlNode digest = signature.SelectSingleNode("//ds:Manifest/ds:Reference[@URI='urn:oid:1.2.250.1.999.1.1']/ds:DigestValue", ns);
             digest.InnerText = Convert.ToBase64String(new byte[20]);
             Assert.Throws<CryptographicException>(() => Check(signature));
+            Assert.Throws<CryptographicException>(() => DMPUtils.checkSignature(signature));
         }
 
         /// <summary>
