@@ -28,38 +28,38 @@ namespace Bravizo.Kernel
 				var key= typeof(T).GetProperties(BindingFlags.Instance | BindingFlags.Public).FirstOrDefault(t => t.GetCustomAttributes(false).Any(a=>a is KeyAttribute));
 				if (key == null) key = typeof(T).GetProperties(BindingFlags.Instance | BindingFlags.Public).FirstOrDefault(t => t.GetCustomAttributes(false).Any(a => a is OldKeyAttribute));
 				if (key == null) return false;
-				var cx = cnx.DBCreateCommand("delete from " + tableAttribute.Name);
+				var command = cnx.DBCreateCommand("delete from " + tableAttribute.Name);
 				var first = true;
-				foreach (var cn in criterias)
+				foreach (var criteria in criterias)
 				{
-					if (cn.OperatorComparer.ToLower().Trim() == "in")
+					if (criteria.OperatorComparer.ToLower().Trim() == "in")
 					{
-						dynamic x = cn.Value;
-						if (x != null && x.Count > 0)
+						dynamic values = criteria.Value;
+						if (values != null && values.Count > 0)
 						{
-							var vals = new List<string>();
-							for (int i = 0; i < x.Count; i++)
+							var parameters = new List<string>();
+							for (int i = 0; i < values.Count; i++)
 							{
 								// Each list element gets its own parameter, named field plus
 								// index. For example, Id with three values gives @Id0,@Id1,@Id2.
-								vals.Add("@" + cn.FieldName + i);
-								cx.Parameters.Add(cnx.DBCreateParameter(cn.FieldName + i, x[i], x[i].GetType()));
+								parameters.Add("@" + criteria.FieldName + i);
+								command.Parameters.Add(cnx.DBCreateParameter(criteria.FieldName + i, values[i], values[i].GetType()));
 							}
-							cx.CommandText += (first ? " WHERE " : " and ") + cn.FieldName + " " + cn.OperatorComparer + " (" + string.Join(",", vals) + ")";
+							command.CommandText += (first ? " WHERE " : " and ") + criteria.FieldName + " " + criteria.OperatorComparer + " (" + string.Join(",", parameters) + ")";
 						}
 						else
 						{
-							cx.CommandText += (first ? " WHERE " : " and ") + "1=0";
+							command.CommandText += (first ? " WHERE " : " and ") + "1=0";
 						}
 					}
 					else
 					{
-						cx.CommandText += (first ? " WHERE " : " and ") + cn.ToString();
-						AddCriteriaParameters(cx, cn, cnx);
+						command.CommandText += (first ? " WHERE " : " and ") + criteria.ToString();
+						AddCriteriaParameters(command, criteria, cnx);
 					}
 					first = false;
 				}
-				cx.ExecuteNonQuery();
+				command.ExecuteNonQuery();
 				return true;
 			}
 			catch(Exception ex)
