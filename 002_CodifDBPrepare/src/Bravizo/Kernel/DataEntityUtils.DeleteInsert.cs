@@ -216,7 +216,7 @@ namespace Bravizo.Kernel
                         // MySQL, SQL Server and SQLite generate the key themselves, so the key
                         // column is left out of the insert for a new record. Firebird keeps it
                         // because Id was already filled from the generator.
-                        if (!forceId && !useOldKey && (rec.Id == 0 || rec.RecordState == DataRowState.Added) && fld.Name == fieldKey.Name)
+                        if (newKey && fld.Name == fieldKey.Name)
                             if (cnx.DBProvider == ClientProvider.ProviderMysql || cnx.DBProvider == ClientProvider.ProviderSQLServer || cnx.DBProvider == ClientProvider.ProviderSqlite)
                                 continue;
 
@@ -255,7 +255,7 @@ namespace Bravizo.Kernel
 
                 // The key is read back only when the database generated it, under the same
                 // conditions that left the key column out of the insert.
-                if (!forceId && !useOldKey && (rec.Id == 0 || rec.RecordState == DataRowState.Added))
+                if (newKey)
                 {
                     if (cnx.DBProvider == ClientProvider.ProviderMysql)
                     {

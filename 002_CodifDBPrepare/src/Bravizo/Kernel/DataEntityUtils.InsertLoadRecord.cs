@@ -142,12 +142,9 @@ namespace Bravizo.Kernel
                     // On MySQL, SQL Server and SQLite the key column of a new record is left out
                     // so the database assigns it; Firebird keeps it because its value was taken
                     // from the generator above, and an OldKey field is always sent.
-                    if (!forceId)
-                        if (!oldKey)
-                            if (IDataItem.Id == 0 || IDataItem.RecordState == DataRowState.Added)
-                                if (fieldInfo.Name == fieldKey.Name)
-                                    if (cnx.DBProvider == ClientProvider.ProviderMysql || cnx.DBProvider == ClientProvider.ProviderSQLServer || cnx.DBProvider == ClientProvider.ProviderSqlite)
-                                        continue;
+                    if (newKey && fieldInfo.Name == fieldKey.Name)
+                        if (cnx.DBProvider == ClientProvider.ProviderMysql || cnx.DBProvider == ClientProvider.ProviderSQLServer || cnx.DBProvider == ClientProvider.ProviderSqlite)
+                            continue;
 
                     sql += string.Format("{0}, ", fieldInfo.Name);
                     sqlValue += string.Format("@{0}, ", fieldInfo.Name);
