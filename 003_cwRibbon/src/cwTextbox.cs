@@ -262,8 +262,8 @@ namespace cwRibbon
 
 				if ( m_Text.Length == 0 )
 				{
-					// Cleared so the caption is readable; OnGotFocus puts back the saved
-					// character.
+					// Cleared so the caption is readable; OnGotFocus, or an entry shown here,
+					// puts back the saved character.
 					PasswordChar = (char)0;
 
 					base.Font = m_CaptionFont;
@@ -275,6 +275,7 @@ namespace cwRibbon
 					base.Font = m_Font;
 					base.Text = m_Text;
 					base.ForeColor = m_ForeColor;
+					PasswordChar = m_PasswordChar;
 				}
 
 				mb_SemAntiEvent = false;

@@ -85,12 +85,17 @@ namespace cwRibbon.Tests
 		}
 
 		// PasswordChar posé par la fiche hôte après le constructeur : gardé après un tour de focus
-		// sur la case vide, qui l'efface le temps d'afficher la légende.
+		// sur la case vide, qui l'efface le temps d'afficher la légende, et remis quand la fiche
+		// donne une valeur à la case vide sans le focus.
 		[Fact]
-		public void PasswordChar_SetAfterConstruction_KeptAfterTheEmptyBoxLostFocus()
+		public void PasswordChar_SetAfterConstruction_KeptAfterTheEmptyBoxLostFocus_AndForAValueSetUnfocused()
 		{
 			OnForm((box, other) =>
 			{
+				Assert.Equal((char)0, box.PasswordChar);
+				box.TextValue = "0000";
+				Assert.Equal('*', box.PasswordChar);
+				box.TextValue = "";
 				Assert.Equal((char)0, box.PasswordChar);
 				Focus(box);
 				Assert.Equal('*', box.PasswordChar);
