@@ -70,6 +70,14 @@ namespace CodifDBPrepare.Tests
         }
 
         [Fact]
+        public void Open_OnAServerEngineWithoutItsFactory_ReturnsFalseWithTheError()
+        {
+            var server = new ClientProvider { ConnectionType = Connection_Type.MariaDB };
+            Assert.False(server.Open());
+            Assert.False(string.IsNullOrEmpty(server.LastError));
+        }
+
+        [Fact]
         public async Task LookUpAndRecordExists_ReadOneRowOnSqlite()
         {
             AddDiag("A00", "Choléra");

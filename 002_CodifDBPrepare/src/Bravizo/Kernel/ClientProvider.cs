@@ -214,11 +214,12 @@ namespace Bravizo.Kernel
                 case Connection_Type.MySQL:
                 case Connection_Type.MariaDB:
                 case Connection_Type.SQLServer:
-                    // Failures here are caught and reported through LastError and a false return.
-                    DBClient = DBFactory.CreateConnection();
-                    DBClient.ConnectionString = DBConnectionString;
+                    // Failures here, a null DBFactory for an engine it does not map included, are
+                    // caught and reported through LastError and a false return.
                     try
                     {
+                        DBClient = DBFactory.CreateConnection();
+                        DBClient.ConnectionString = DBConnectionString;
                         DBClient.Open();
                     }
                     catch (Exception er)
@@ -529,7 +530,7 @@ namespace Bravizo.Kernel
         public void DBSetLastInsertIdCommand(string unGynClientDatabaseType)
         {
             if (unGynClientDatabaseType.ToLower().StartsWith("mysql 5"))
-                _LastInsertIdCommand = "SELECT CAST(LAST_INSERT_ID() AS INTEGER)";
+                _LastInsertIdCommand = "SELECT CAST(LAST_INSERT_ID() AS SIGNED)";
         }
         public string DBLastInsertIdCommand => _LastInsertIdCommand;
 
@@ -599,7 +600,7 @@ namespace Bravizo.Kernel
         public void SetLastInsertIdCommand(string unClientDatabaseType)
         {
             if (unClientDatabaseType.ToLower().StartsWith("mysql 5"))
-                _LastInsertIdCommand = "SELECT CAST(LAST_INSERT_ID() AS INTEGER)";
+                _LastInsertIdCommand = "SELECT CAST(LAST_INSERT_ID() AS SIGNED)";
         }
         public string LastInsertIdCommand => _LastInsertIdCommand;
 
