@@ -284,7 +284,7 @@ internal static class LibGeniusTree
                 e.SuppressKeyPress = true;
                 // The condition only decides whether a row is selected; the result is true either
                 // way.
-                if (prfGrid.Nodes.Count > 0 && prfGrid.SelectedNode.Index >= 0)
+                if (prfGrid.Nodes.Count > 0 && prfGrid.SelectedNode != null && prfGrid.SelectedNode.Index >= 0)
                 {
                     //Validation
                     returnValue = true;
@@ -293,7 +293,7 @@ internal static class LibGeniusTree
             case Keys.Up:
                 e.SuppressKeyPress = true;
                 // Moves only among siblings; index 0 has no previous sibling, so Up stops there.
-                if (prfGrid.Nodes.Count > 0 && prfGrid.SelectedNode.Index > 0)
+                if (prfGrid.Nodes.Count > 0 && prfGrid.SelectedNode != null && prfGrid.SelectedNode.Index > 0)
                 {
                     prfGrid.SelectNode(prfGrid.SelectedNode.PrevSibling);
                     prfGrid.ShowNode(prfGrid.SelectedNode);
@@ -302,7 +302,7 @@ internal static class LibGeniusTree
             case Keys.Down:
                 e.SuppressKeyPress = true;
                 // Moves only among siblings; the last one has no next sibling, so Down stops there.
-                if (prfGrid.Nodes.Count > 0 && prfGrid.SelectedNode.Index < prfGrid.Nodes.Count - 1)
+                if (prfGrid.Nodes.Count > 0 && prfGrid.SelectedNode != null && prfGrid.SelectedNode.Index < prfGrid.Nodes.Count - 1)
                 {
                     prfGrid.SelectNode(prfGrid.SelectedNode.NextSibling);
                     prfGrid.ShowNode(prfGrid.SelectedNode);
@@ -334,7 +334,7 @@ internal static class LibGeniusTree
                 e.SuppressKeyPress = true;
                 // Moves through visible nodes, children included, so expanded branches are walked
                 // through.
-                if (prfGrid.TotalCount > 0 && prfGrid.SelectedNode.PrevVisible != null)
+                if (prfGrid.TotalCount > 0 && prfGrid.SelectedNode != null && prfGrid.SelectedNode.PrevVisible != null)
                 {
                     prfGrid.SelectNode(prfGrid.SelectedNode.PrevVisible);
                     prfGrid.ShowNode(prfGrid.SelectedNode);
@@ -343,7 +343,7 @@ internal static class LibGeniusTree
             case Keys.Down:
                 e.SuppressKeyPress = true;
                 // Moves through visible nodes, children included; Down stops at the last one.
-                if (prfGrid.TotalCount > 0 && prfGrid.SelectedNode.NextVisible != null)
+                if (prfGrid.TotalCount > 0 && prfGrid.SelectedNode != null && prfGrid.SelectedNode.NextVisible != null)
                 {
                     prfGrid.SelectNode(prfGrid.SelectedNode.NextVisible);
                     prfGrid.ShowNode(prfGrid.SelectedNode);

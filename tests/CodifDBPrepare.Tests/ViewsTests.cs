@@ -22,6 +22,18 @@ namespace CodifDBPrepare.Tests
         }
 
         [Fact]
+        public void KeyNavigate_OnRowsWithNoneSelected_TakesTheKeysWithoutMoving()
+        {
+            var grid = new GeniusTreeView();
+            grid.Add(null, "A00");
+            grid.Add(null, "B01");
+            Assert.Equal(new[] { true, true, true, true, true }, new[] {
+                LibGeniusTree.KeyNavigate(grid, new KeyEventArgs(Keys.Return)), LibGeniusTree.KeyNavigate(grid, new KeyEventArgs(Keys.Up)), LibGeniusTree.KeyNavigate(grid, new KeyEventArgs(Keys.Down)),
+                LibGeniusTree.KeyNavigate2(grid, new KeyEventArgs(Keys.Up)), LibGeniusTree.KeyNavigate2(grid, new KeyEventArgs(Keys.Down)) });
+            Assert.Null(grid.SelectedNode);
+        }
+
+        [Fact]
         public void Cim10_TreeGoesFromChaptersToCodesAndTheirChildCodes()
         {
             AddCim10();
