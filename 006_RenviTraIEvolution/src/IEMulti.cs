@@ -239,8 +239,9 @@ namespace RenviTra.IEvolution
         protected override bool IsInputKey(Keys keyData)
         {
             // Returning true makes the control receive these navigation keys instead of the form
-            // handling them.
-            return (keyData | Keys.Left | Keys.Right | Keys.Up | Keys.Down | Keys.PageDown | Keys.PageUp | Keys.Home | Keys.End) != 0;
+            // handling them; other keys, such as Tab, are left to the form.
+            Keys key = keyData & Keys.KeyCode;
+            return key == Keys.Left || key == Keys.Right || key == Keys.Up || key == Keys.Down || key == Keys.PageDown || key == Keys.PageUp || key == Keys.Home || key == Keys.End || base.IsInputKey(keyData);
         }
 
         [Browsable(false)]

@@ -902,10 +902,10 @@ namespace RenviTra.IEvolution
     [DllImport("iecore.dll")]
     public static extern void TImageEnVectCopySelectedObjectsTo(ulong hview, ulong Dest);
     /// <summary>
-    /// Distance is passed by value as an 8-byte double.
+    /// Distance is passed by reference as an 8-byte double, so the distance found comes back in it.
     /// </summary>
     [DllImport("iecore.dll")]
-    public static extern int TImageEnVectFindObjectAt(ulong hview, int x, int y, [In, Out] [MarshalAs(UnmanagedType.R8)] double Distance);
+    public static extern int TImageEnVectFindObjectAt(ulong hview, int x, int y, [In, Out] [MarshalAs(UnmanagedType.R8)] ref double Distance);
     [DllImport("iecore.dll")]
     public static extern int TImageEnVectCreatePolygonFromEdge(ulong hview,int x, int y, bool maxfilter, int tolerance);
     [DllImport("iecore.dll")]

@@ -194,6 +194,10 @@ namespace IEvolution2.Tests
                 Assert.Equal(new[] { 4 + 54 * 2, 4 }, new[] { multi.ImageList.GetImageInfo(2).XPosition, multi.ImageList.GetImageInfo(2).YPosition });
                 Assert.Equal(2, multi.ImageAtPos(4 + 54 * 2 + 10, 10));
                 Assert.Equal(-1, multi.ImageAtPos(2, 2)); // in the border
+
+                // the arrows move in the gallery; Tab still moves the focus on the form
+                var isInputKey = typeof(Control).GetMethod("IsInputKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                Assert.Equal(new[] { true, false }, new[] { Keys.Left, Keys.Tab }.Select(k => (bool)isInputKey.Invoke(multi, new object[] { k })));
             });
         }
 
