@@ -90,6 +90,7 @@ namespace LanroBex.Tests
             new ClientMessageInspector().BeforeSendRequest(ref message, null);
 
             Assert.Equal(new[] { "Security", "Action", "MessageID", "To", "ReplyTo" }, message.Headers.Select(h => h.Name));
+            Assert.All(message.Headers.Skip(1), h => Assert.Equal("http://www.w3.org/2005/08/addressing", h.Namespace));
         }
     }
 }

@@ -133,7 +133,7 @@ namespace LanroBex.DMP
         public static SoapUnknownHeader GetHeaderTo(string to)
         {
             XmlDocument doc = new XmlDocument();
-            string sSecurity = "<To xmlns=\"http://www.w3.org/2005/08/addressing/\">" + to + "</To>";
+            string sSecurity = "<To xmlns=\"http://www.w3.org/2005/08/addressing\">" + to + "</To>";
             doc.LoadXml(sSecurity);
 
             return new SoapUnknownHeader() { Element = (XmlElement)doc.FirstChild };
