@@ -63,9 +63,15 @@ namespace LanroBex.Tests
             Assert.True(gs.ToPDFA1(a, pdfa), gs.lastError);
             Assert.Contains("pdfaid:part", File.ReadAllText(pdfa, Encoding.GetEncoding(28591)));
 
-            string merged = Temp("merged.pdf");
-            gs = new GhostScriptHelper(GsLib, GsLibFolder, Path.GetTempPath());
-            Assert.True(gs.MergePDF(new[] { a, b }, merged), gs.lastError);
+            // built the default way: gsdll32.dll in the program's folder
+            string merged = Temp("merged.pdf"), defaultDll = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gsdll32.dll");
+            File.Copy(GsLib, defaultDll, true);
+            try
+            {
+                gs = new GhostScriptHelper();
+                Assert.True(gs.MergePDF(new[] { a, b }, merged), gs.lastError);
+            }
+            finally { File.Delete(defaultDll); }
             Assert.Equal(2, PageCount(merged));
 
             string jpeg = Temp("photo.jpg");
@@ -78,6 +84,9 @@ namespace LanroBex.Tests
             string fromJpeg = Temp("photo.pdf");
             gs = new GhostScriptHelper(GsLib, GsLibFolder, Path.GetTempPath());
             Assert.True(gs.JPEGToPDF(jpeg, fromJpeg), gs.lastError);
+            Assert.Equal(1, PageCount(fromJpeg));
+            // a second call on the same helper sends only its own arguments
+            Assert.True(gs.JPEGToPDF(jpeg, fromJpeg = Temp("again.pdf")), gs.lastError);
             Assert.Equal(1, PageCount(fromJpeg));
         }
 

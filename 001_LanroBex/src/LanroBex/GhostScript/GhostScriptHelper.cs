@@ -91,13 +91,13 @@ namespace LanroBex.GhostScript
         #endregion
 
         /// <summary>
-        /// Constructor using the application base folder as GS path
+        /// Constructor using gsdll32.dll in the application base folder as GS path
         /// </summary>
         public GhostScriptHelper()
         {
             // A failed load does not throw here. It shows only through lastError and a false
             // result from Execute.
-            InitEnvironment(AppDomain.CurrentDomain.BaseDirectory, AppDomain.CurrentDomain.BaseDirectory, null, null);
+            InitEnvironment(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gsdll32.dll"), AppDomain.CurrentDomain.BaseDirectory, null, null);
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace LanroBex.GhostScript
         /// <param name="TempFolder">The absolute temp folder path</param>
         public GhostScriptHelper(string[] Params, string TempFolder = null)
         {
-            InitEnvironment(AppDomain.CurrentDomain.BaseDirectory, AppDomain.CurrentDomain.BaseDirectory, Params, TempFolder);
+            InitEnvironment(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gsdll32.dll"), AppDomain.CurrentDomain.BaseDirectory, Params, TempFolder);
         }
 
         /// <summary>
@@ -193,6 +193,10 @@ namespace LanroBex.GhostScript
                     Parameters.Add(item);
                 }
             }
+            // Ghostscript takes the first argument as the program name, as argv[0] of a command
+            // line, and skips it; without constructor arguments a name is put there.
+            if (Parameters.Count == 0)
+                Parameters.Add("gs");
 
             if ((dllFileName.Length == 0))
             {
@@ -234,6 +238,10 @@ namespace LanroBex.GhostScript
         /// <returns>Return bool as TRUE if success otherwise FALSE</returns>
         public bool ToPDFA1(string inFileName, string outFileName)
         {
+            // What this call adds is taken out again after the run, so a second call on the same
+            // helper sends only its own files and flags; the same holds in MergePDF and JPEGToPDF.
+            int first = Parameters.Count;
+
             //-I<PATH_TO_ICC_FOLDER>
             Parameters.Add(string.Format("-I{0}", icFolder));
 
@@ -260,7 +268,9 @@ namespace LanroBex.GhostScript
 
             // This runs everything in Parameters, with constructor arguments ahead of those added
             // above.
-            return Execute();
+            bool done = Execute();
+            Parameters.RemoveRange(first, Parameters.Count - first);
+            return done;
         }
 
         /// <summary>
@@ -300,6 +310,7 @@ namespace LanroBex.GhostScript
         /// <returns>Return bool as TRUE if success otherwise FALSE</returns>
         public bool MergePDF(string[] inFilesName, string outFileName)
         {
+            int first = Parameters.Count;
             Parameters.Add(string.Format("-I{0}", icFolder));
             // Quitte après le traitement, sans shell interactif.
             Parameters.Add("-dBATCH");
@@ -324,7 +335,9 @@ namespace LanroBex.GhostScript
                 Parameters.Add(inFile);
             }
 
-            return Execute();
+            bool done = Execute();
+            Parameters.RemoveRange(first, Parameters.Count - first);
+            return done;
         }
 
         /// <summary>
@@ -335,6 +348,8 @@ namespace LanroBex.GhostScript
         /// <returns></returns>
         public bool JPEGToPDF(string inFileName, string outFileName)
         {
+            int first = Parameters.Count;
+
             // Quitte après le traitement, sans shell interactif.
             Parameters.Add("-dBATCH");
 
@@ -359,7 +374,9 @@ namespace LanroBex.GhostScript
             // Indique le fichier JPEG d'entrée.
             Parameters.Add(string.Concat("(", inFileName.Replace('\\', '/'), ") viewJPEG"));
 
-            return Execute();
+            bool done = Execute();
+            Parameters.RemoveRange(first, Parameters.Count - first);
+            return done;
         }
 
         /// <summary>
