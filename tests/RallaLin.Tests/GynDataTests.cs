@@ -82,6 +82,55 @@ namespace RallaLin.Tests
             }
         }
 
+        /// <summary>A table class with the short, char and float properties no table of the schema has yet.</summary>
+        private class Probe : GynData
+        {
+            public Probe() { }
+            public Probe(System.Data.Common.DbDataReader reader) : base(reader) { }
+            public short petit { get; set; }
+            public char lettre { get; set; }
+            public float taux { get; set; }
+        }
+
+        [Fact]
+        public void TableClass_WithShortCharAndFloatProperties_StartsEmptyAndLoadsARow()
+        {
+            var empty = new Probe();
+            Assert.Equal(new object[] { (short)0, '\0', 0f }, new object[] { empty.petit, empty.lettre, empty.taux });
+            using (var cmd = db.Cnx.CreateCommand("select cast(7 as smallint) as petit, cast('B' as char(1)) as lettre, cast(1.5 as numeric(5,2)) as taux from rdb$database"))
+            {
+                cmd.Connection = db.Cnx.gynCnx;
+                using (var reader = cmd.ExecuteReader())
+                {
+                    Assert.True(reader.Read());
+                    var row = new Probe(reader);
+                    Assert.Equal(new object[] { (short)7, 'B', 1.5f }, new object[] { row.petit, row.lettre, row.taux });
+                }
+            }
+        }
+
+        [Fact]
+        public void PreparedInsert_NullPropertyLeavesTheNextValuesInTheirColumns()
+        {
+            var first = new JOURNAL_REMPLACANTS(db.Cnx) { code_remplacant = 7, station = "Poste-1", user_windows = "anne" };
+            using (var insert = first.insertPrepareCommand(false))
+            {
+                Assert.True(first.insertIntoDBWithCommand(null, insert, false));
+                var second = new JOURNAL_REMPLACANTS(db.Cnx) { code_remplacant = 8, station = null, user_windows = "paul" };
+                Assert.True(second.insertIntoDBWithCommand(null, insert, false));
+                var back = new JOURNAL_REMPLACANTS(db.Cnx, second.code_journal);
+                back.loadFromDB();
+                Assert.Equal(new[] { "", "paul" }, new[] { back.station, back.user_windows });
+            }
+        }
+
+        [Fact]
+        public void Connexion_SingleJokerAndIdentityInsert_OnFirebird()
+        {
+            Assert.Equal(1, db.Cnx.LookUpNumeric(null, "select count(*) from rdb$database where 'ab' like 'a" + db.Cnx.JockerSingle + "'"));
+            db.Cnx.SetIdentityInsert("JOURNAL_REMPLACANTS", true); // Firebird takes a given key as it is
+        }
+
         [Fact]
         public void ReaderOnACommand_LeavesTheSharedConnectionOpen()
         {

@@ -198,8 +198,8 @@ namespace RallaLin.database
                     if (info.PropertyType == typeof(string) ||
                         info.PropertyType == typeof(char))
                     {
-                        // A char property cannot hold a string, so SetValue throws for char here.
-                        info.SetValue(this, string.Empty, null);
+                        // A char property cannot hold a string, so it gets the char '\0'.
+                        info.SetValue(this, info.PropertyType == typeof(char) ? (object)'\0' : string.Empty, null);
                     }
                     else if (info.PropertyType == typeof(byte[]))
                     {
@@ -207,9 +207,9 @@ namespace RallaLin.database
                     }
                     else if (info.PropertyType == typeof(int) || info.PropertyType == typeof(short))
                     {
-                        // The boxed int 0 does not fit a short property, so SetValue throws for
-                        // short.
-                        info.SetValue(this, 0, null);
+                        // The boxed int 0 does not fit a short property, so it is converted to
+                        // the property's type.
+                        info.SetValue(this, Convert.ChangeType(0, info.PropertyType), null);
                     }
                     else if (info.PropertyType == typeof(double))
                     {
@@ -457,7 +457,8 @@ namespace RallaLin.database
                         if (info.PropertyType == typeof(string) ||
                             info.PropertyType == typeof(char))
                         {
-                            info.SetValue(this, reader.GetString(fields[info.Name]), null);
+                            // A char property takes the first character, or '\0' for an empty text.
+                            info.SetValue(this, info.PropertyType == typeof(char) ? (object)reader.GetString(fields[info.Name]).FirstOrDefault() : reader.GetString(fields[info.Name]), null);
                         }
                         else if (info.PropertyType == typeof(byte[]) ||
                             info.PropertyType == typeof(Byte[]))
@@ -477,7 +478,7 @@ namespace RallaLin.database
                         }
                         else if (info.PropertyType == typeof(int) || info.PropertyType == typeof(short))
                         {
-                            info.SetValue(this, reader.GetInt32(fields[info.Name]), null);
+                            info.SetValue(this, Convert.ChangeType(reader.GetInt32(fields[info.Name]), info.PropertyType), null);
                         }
                         else if (info.PropertyType == typeof(double))
                         {
@@ -489,9 +490,9 @@ namespace RallaLin.database
                         }
                         else if (info.PropertyType == typeof(float) || info.PropertyType == typeof(decimal))
                         {
-                            // A float property cannot take a decimal value, so SetValue throws for
-                            // float here; only decimal properties load through this branch.
-                            info.SetValue(this, reader.GetDecimal(fields[info.Name]), null);
+                            // A float property cannot take a decimal value, so the value is
+                            // converted to the property's type.
+                            info.SetValue(this, Convert.ChangeType(reader.GetDecimal(fields[info.Name]), info.PropertyType), null);
                         }
                         else if (info.PropertyType == typeof(DateTime))
                         {
@@ -934,6 +935,8 @@ namespace RallaLin.database
                     }
                     if (info.GetValue(this, null) == null)
                     {
+                        // Else the parameter keeps the value of the previous insert.
+                        command.Parameters["@" + info.Name].Value = null;
                         continue;
                     }
                     if (!forceId && (pkid == 0 || recordState == RecordState.Added))
@@ -1073,6 +1076,8 @@ namespace RallaLin.database
                     }
                     if (info.GetValue(this, null) == null)
                     {
+                        // insertPrepareCommand made a parameter for this property too.
+                        command.Parameters[iParam++].Value = null;
                         continue;
                     }
                     if (!forceId && (pkid == 0 || recordState == RecordState.Added))

@@ -63,7 +63,7 @@ namespace RallaLin.database
             {
                 switch (DatabaseProvider)
                 {
-                    case firebird: return "?";
+                    case firebird: return "_";
                     case mysql: return "_";
                     default: return "*";
                 }
@@ -73,7 +73,7 @@ namespace RallaLin.database
         public void SetLastInsertIdCommand(string unGynClientDatabaseType)
         {
             if (unGynClientDatabaseType.ToLower().leftChar(7) == "mysql 5")
-                _LastInsertIdCommand = "SELECT CAST(LAST_INSERT_ID() AS INTEGER)";
+                _LastInsertIdCommand = "SELECT CAST(LAST_INSERT_ID() AS SIGNED)";
         }
 
         public string LastInsertIdCommand
@@ -876,6 +876,9 @@ namespace RallaLin.database
 
         public void SetIdentityInsert(string tableName, bool enable)
         {
+                // Firebird and MySQL write a key given in an insert as it is; "set IDENTITY_INSERT"
+                // is SQL Server's, and neither knows it.
+                if (DatabaseProvider == firebird || DatabaseProvider == mysql) return;
                 DbCommand cmd = Factory.CreateCommand();
                 cmd.Connection = this.gynCnx;
                 cmd.CommandText = string.Format("set IDENTITY_INSERT {0} {1}", tableName, (enable ? "on" : "off"));
