@@ -54,6 +54,22 @@ namespace RallaLin.Tests
         }
 
         [Fact]
+        public void Medecin_CopiedToAnother_WithHisTemplatesAndTheirLines_InPlaceOfHisOwn()
+        {
+            var ordo = new ORD_ORDO_TYPE(cnx) { code_medecin = 301, libelle = "Grossesse" };
+            ordo.saveToDB();
+            new ORD_TYPE_DETAIL(cnx) { code_ordo_type = ordo.code_ordo_type, reference = "fer", no_ordre = 1 }.saveToDB();
+            new ORD_LIGNE_TYPE(cnx) { code_medecin = 301, libelle = "Fer" }.saveToDB();
+            new ORD_ORDO_TYPE(cnx) { code_medecin = 302, libelle = "Ancien" }.saveToDB();
+
+            Assert.True(Medecin.CopyMedecinPropertiesTo(cnx, 301, 302));
+            Assert.Equal("Grossesse", cnx.LookUpString("select libelle from ORD_ORDO_TYPE where code_medecin = 302", null));
+            Assert.Equal("fer", cnx.LookUpString("select d.reference from ORD_TYPE_DETAIL d join ORD_ORDO_TYPE o on o.code_ordo_type = d.code_ordo_type where o.code_medecin = 302", null));
+            Assert.Equal("Fer", cnx.LookUpString("select libelle from ORD_LIGNE_TYPE where code_medecin = 302", null));
+            Assert.Equal(1, cnx.LookUpNumeric(null, "select count(*) from ORD_TYPE_DETAIL where code_ordo_type = " + ordo.code_ordo_type));
+        }
+
+        [Fact]
         public void ComCanal_SettingsKeptInItsXmlColumn()
         {
             var canal = new PAR_COMCANAL(cnx) { code_medecin = 5, libelle = "Messagerie", canal_type = ComCanalType_Enum.EMail, isactif = -1,

@@ -278,9 +278,10 @@ public static class Medecin
     }
 
     /// <summary>
-    /// Copies the source practitioner's prescription templates (ORD_ORDO_TYPE, ORD_LIGNE_TYPE) and
-    /// settings (OPT_PARAM_MEDECIN, OPT_PARAM_ECRAN) onto the destination. Returns false when
-    /// either code is 0 or when a read or insert throws; otherwise true.
+    /// Copies the source practitioner's prescription templates (ORD_ORDO_TYPE with their
+    /// ORD_TYPE_DETAIL lines, ORD_LIGNE_TYPE) and settings (OPT_PARAM_MEDECIN, OPT_PARAM_ECRAN) onto
+    /// the destination, in one transaction. Returns false, with nothing changed, when either code is
+    /// 0 or when a delete, read or insert throws; otherwise true.
     /// </summary>
     public static bool CopyMedecinPropertiesTo(Connexion cnx, int codeMedecinSource, int codeMedecinDestination)
     {
@@ -293,23 +294,26 @@ public static class Medecin
         var codeSourceParams = new List<OPT_PARAM_MEDECIN>();
         var ordosTypes = new List<ORD_ORDO_TYPE>();
         var ligneTypes = new List<ORD_LIGNE_TYPE>();
-        // Foreign key checks are switched off only around each delete, so the deletes succeed
-        // whatever order the four tables are cleared in.
+        // On MySQL, foreign key checks are switched off only around each delete, so the deletes
+        // succeed whatever order the four tables are cleared in; Firebird has no such setting.
         string deleteQuery = "SET FOREIGN_KEY_CHECKS=0;" +
                 "delete from {0} where code_medecin = {1};" +
                 "SET FOREIGN_KEY_CHECKS=1;";
-        // The destination's existing rows are deleted before the try block and outside any
-        // transaction. If a later step throws, the destination keeps only what was inserted before
-        // the failure.
-        cnx.ExecuteNonQuery(string.Format(deleteQuery, "ORD_LIGNE_TYPE", codeMedecinDestination));
-        cnx.ExecuteNonQuery(string.Format(deleteQuery, "ORD_ORDO_TYPE", codeMedecinDestination));
-        cnx.ExecuteNonQuery(string.Format(deleteQuery, "OPT_PARAM_ECRAN", codeMedecinDestination));
-        cnx.ExecuteNonQuery(string.Format(deleteQuery, "OPT_PARAM_MEDECIN", codeMedecinDestination));
+        if (cnx.DatabaseProvider != Connexion.mysql)
+            deleteQuery = "delete from {0} where code_medecin = {1}";
+        // The destination's existing rows are deleted in the same transaction as the copy, so a
+        // failing step leaves them as they were.
+        System.Data.Common.DbTransaction transac = cnx.BeginTransaction();
         try
         {
+            cnx.ExecuteNonQuery(string.Format(deleteQuery, "ORD_LIGNE_TYPE", codeMedecinDestination), transac);
+            cnx.ExecuteNonQuery(string.Format(deleteQuery, "ORD_ORDO_TYPE", codeMedecinDestination), transac);
+            cnx.ExecuteNonQuery(string.Format(deleteQuery, "OPT_PARAM_ECRAN", codeMedecinDestination), transac);
+            cnx.ExecuteNonQuery(string.Format(deleteQuery, "OPT_PARAM_MEDECIN", codeMedecinDestination), transac);
             using (System.Data.Common.DbCommand cmd = cnx.Factory.CreateCommand())
             {
                 cmd.Connection = cnx.gynCnx;
+                cmd.Transaction = transac;
                 cmd.CommandText = "SELECT * FROM ORD_ORDO_TYPE WHERE CODE_MEDECIN = " + codeMedecinSource;
                 using (System.Data.Common.DbDataReader dr = cmd.ExecuteReader())
                 {
@@ -322,17 +326,40 @@ public static class Medecin
             }
             foreach (var ordo in ordosTypes)
             {
+                // The template's lines are read under its source key and copied under its new one.
+                var details = new List<ORD_TYPE_DETAIL>();
+                using (System.Data.Common.DbCommand cmd = cnx.Factory.CreateCommand())
+                {
+                    cmd.Connection = cnx.gynCnx;
+                    cmd.Transaction = transac;
+                    cmd.CommandText = "SELECT * FROM ORD_TYPE_DETAIL WHERE CODE_ORDO_TYPE = @code_ordo_type";
+                    cmd.Parameters.Add(cnx.CreateParameter("code_ordo_type", ordo.code_ordo_type));
+                    using (System.Data.Common.DbDataReader dr = cmd.ExecuteReader())
+                    {
+                        while (dr.Read())
+                        {
+                            details.Add(new ORD_TYPE_DETAIL(cnx, dr));
+                        }
+                    }
+                }
                 ordo.code_medecin = codeMedecinDestination;
                 // Setting the key to 0 before insertIntoDB is what makes each copy a new row
-                // instead of reusing the source row's key; the same holds for the other three
-                // tables below.
+                // instead of reusing the source row's key; the same holds for the other tables
+                // below.
                 ordo.code_ordo_type = 0;
-                ordo.insertIntoDB();
+                ordo.insertIntoDB(transac);
+                foreach (var detail in details)
+                {
+                    detail.code_ordo_type = ordo.code_ordo_type;
+                    detail.code_type_detail = 0;
+                    detail.insertIntoDB(transac);
+                }
             }
 
             using (System.Data.Common.DbCommand cmd = cnx.Factory.CreateCommand())
             {
                 cmd.Connection = cnx.gynCnx;
+                cmd.Transaction = transac;
                 cmd.CommandText = "SELECT * FROM ORD_LIGNE_TYPE WHERE CODE_MEDECIN = " + codeMedecinSource;
                 using (System.Data.Common.DbDataReader dr = cmd.ExecuteReader())
                 {
@@ -343,17 +370,17 @@ public static class Medecin
                     dr.Close();
                 }
             }
-            // Template lines are inserted under fresh keys of their own. Any link a line keeps to
-            // its prescription template still carries the source's values after the copy.
+            // Line types are inserted under fresh keys of their own; they belong to no template.
             foreach (var lignetype in ligneTypes)
             {
                 lignetype.code_medecin = codeMedecinDestination;
                 lignetype.code_ligne_type = 0;
-                lignetype.insertIntoDB();
+                lignetype.insertIntoDB(transac);
             }
             using (System.Data.Common.DbCommand cmd = cnx.Factory.CreateCommand())
             {
                 cmd.Connection = cnx.gynCnx;
+                cmd.Transaction = transac;
                 cmd.CommandText = "SELECT * FROM OPT_PARAM_MEDECIN WHERE CODE_MEDECIN = " + codeMedecinSource;
                 using (System.Data.Common.DbDataReader dr = cmd.ExecuteReader())
                 {
@@ -375,12 +402,13 @@ public static class Medecin
                 }
                 param.code_medecin = codeMedecinDestination;
                 param.code_param_medecin = 0;
-                param.insertIntoDB();
+                param.insertIntoDB(transac);
             }
 
             using (System.Data.Common.DbCommand cmd = cnx.Factory.CreateCommand())
             {
                 cmd.Connection = cnx.gynCnx;
+                cmd.Transaction = transac;
                 cmd.CommandText = "SELECT * FROM OPT_PARAM_ECRAN WHERE CODE_MEDECIN = " + codeMedecinSource;
                 using (System.Data.Common.DbDataReader dr = cmd.ExecuteReader())
                 {
@@ -395,11 +423,13 @@ public static class Medecin
             {
                 param.code_medecin = codeMedecinDestination;
                 param.code_param_ecran = 0;
-                param.insertIntoDB();
+                param.insertIntoDB(transac);
             }
+            transac.Commit();
         }
         catch (System.Exception)
         {
+            transac.Rollback();
             resultat = false;
         }
         return resultat;
