@@ -99,7 +99,6 @@ namespace RallaLin.Tests
             Assert.Equal(new object[] { (short)0, '\0', 0f }, new object[] { empty.petit, empty.lettre, empty.taux });
             using (var cmd = db.Cnx.CreateCommand("select cast(7 as smallint) as petit, cast('B' as char(1)) as lettre, cast(1.5 as numeric(5,2)) as taux from rdb$database"))
             {
-                cmd.Connection = db.Cnx.gynCnx;
                 using (var reader = cmd.ExecuteReader())
                 {
                     Assert.True(reader.Read());

@@ -327,20 +327,12 @@ public static class Medecin
             foreach (var ordo in ordosTypes)
             {
                 // The template's lines are read under its source key and copied under its new one.
-                var details = new List<ORD_TYPE_DETAIL>();
-                using (System.Data.Common.DbCommand cmd = cnx.Factory.CreateCommand())
+                List<ORD_TYPE_DETAIL> details;
+                using (System.Data.Common.DbCommand cmd = cnx.CreateCommand("SELECT * FROM ORD_TYPE_DETAIL WHERE CODE_ORDO_TYPE = @code_ordo_type"))
                 {
-                    cmd.Connection = cnx.gynCnx;
                     cmd.Transaction = transac;
-                    cmd.CommandText = "SELECT * FROM ORD_TYPE_DETAIL WHERE CODE_ORDO_TYPE = @code_ordo_type";
                     cmd.Parameters.Add(cnx.CreateParameter("code_ordo_type", ordo.code_ordo_type));
-                    using (System.Data.Common.DbDataReader dr = cmd.ExecuteReader())
-                    {
-                        while (dr.Read())
-                        {
-                            details.Add(new ORD_TYPE_DETAIL(cnx, dr));
-                        }
-                    }
+                    details = cnx.Find(cmd, dr => new ORD_TYPE_DETAIL(cnx, dr));
                 }
                 ordo.code_medecin = codeMedecinDestination;
                 // Setting the key to 0 before insertIntoDB is what makes each copy a new row
